@@ -111,7 +111,8 @@ namespace EVMETOR.AutoMess.Products
         {
 
             //开启异步委托调用,完成对相应会员发送的短信
-            send = new SendMessageDelegate(this.SendMessageOfGiftOverdate);
+            send = new SendMessageDelegate(this.SendMessageOfWaitForSend);
+            send += new SendMessageDelegate(this.SendMessageOfGiftOverdate);
             send += new SendMessageDelegate(this.SendMessageOfSaveCardIsLow);
             send += new SendMessageDelegate(this.SendMessageOfBabyBirthday);
             send += new SendMessageDelegate(this.SendMessageOfMemberBirthday);
@@ -129,7 +130,7 @@ namespace EVMETOR.AutoMess.Products
             // order they were added. An exception that escapes one handler stops all the handlers
             // after it. SendMessageOfGiftOverdate, SendMessageOfMemberUseIntegral and
             // SendMessageOfSendCoupons have no outer catch, and the gift-overdate handler runs
-            // first.
+            // right after the waiting queue.
             send.Invoke();
         }
         /// <summary>

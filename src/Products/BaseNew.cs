@@ -68,13 +68,14 @@ namespace EVMETOR.AutoMess.Products
         }
 
         /// <summary>
-        /// Runs every notice kind in turn through one multicast delegate, in the order the methods
+        /// Runs the waiting queue and then every notice kind in turn through one multicast delegate, in the order the methods
         /// are added. The coupon-expiry, coupon-issue and points-redemption methods have no outer
         /// catch, so an exception from one of them stops every method added after it.
         /// </summary>
         public void StartSendMessage()
         {
-            this.send = new SendMessageDelegate(SendMessageOfGiftOverdate);
+            this.send = new SendMessageDelegate(SendMessageOfWaitForSend);
+            this.send += new SendMessageDelegate(SendMessageOfGiftOverdate);
             this.send += new SendMessageDelegate(SendMessageOfSaveCardIsLow);
             this.send += new SendMessageDelegate(SendMessageOfBabyBirthday);
             this.send += new SendMessageDelegate(SendMessageOfMemberBirthday);
