@@ -1,5 +1,4 @@
 using System;
-using System.Web;
 using EVMETOR.AutoMess.Comm;
 
 namespace EVMETOR.AutoMess.BLL
@@ -29,11 +28,11 @@ namespace EVMETOR.AutoMess.BLL
                 text = "未找到对应短信接口";
                 return false;
             }
-            string body = "id=" + HttpUtility.UrlEncode(SIGfunc.GetSysParm("link_net_id", ""))
-                + "&name=" + HttpUtility.UrlEncode(SIGfunc.GetSysParm("link_net_user", ""))
-                + "&psw=" + HttpUtility.UrlEncode(SIGfunc.GetSysParm("link_net_pass", ""))
-                + "&mobile=" + HttpUtility.UrlEncode(mobile)
-                + "&message=" + HttpUtility.UrlEncode(content);
+            string body = "id=" + Uri.EscapeDataString(SIGfunc.GetSysParm("link_net_id", ""))
+                + "&name=" + Uri.EscapeDataString(SIGfunc.GetSysParm("link_net_user", ""))
+                + "&psw=" + Uri.EscapeDataString(SIGfunc.GetSysParm("link_net_pass", ""))
+                + "&mobile=" + Uri.EscapeDataString(mobile)
+                + "&message=" + Uri.EscapeDataString(content);
             try
             {
                 text = HttpHelper.Post(url, body, "application/x-www-form-urlencoded; charset=utf-8").Trim();

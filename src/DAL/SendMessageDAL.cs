@@ -11,7 +11,7 @@ namespace EVMETOR.AutoMess.DAL
     /// 产品数据库的数据访问：会员、流水、礼券、发送标记、发送日志与参数。
     /// 全局连接（DataOfSqlServer）与指定产品的连接（SendMessingeBLL）共用此类。
     /// </summary>
-    public abstract class SendMessageDAL
+    public abstract partial class SendMessageDAL
     {
         /// <summary>
         /// 本实例使用的连接字符串
