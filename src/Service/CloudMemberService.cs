@@ -132,12 +132,14 @@ namespace EVMETOR.AutoMess.Service
         private static string GetUrl(string operation)
         {
             string url = string.Empty;
-            // IsTest returns true, so every request goes to the test host.
+            // The host comes from the appSetting CloudMemberHost; without it IsTest (always true)
+            // picks the test host.
+            string host = System.Configuration.ConfigurationManager.AppSettings["CloudMemberHost"];
             if (IsTest())
             {
-                url = "https://test-member.membercloud.example" + operation;
+                url = (host ?? "https://test-member.membercloud.example") + operation;
             }
-            else url = "https://shopapi.membercloud.example" + operation;
+            else url = (host ?? "https://shopapi.membercloud.example") + operation;
             return url;
         }
 
