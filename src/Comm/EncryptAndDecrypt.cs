@@ -25,5 +25,13 @@ namespace EVMETOR.AutoMess.Comm
         {
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
         }
+
+        /// <summary>
+        /// Base64 解码（UTF-8）
+        /// </summary>
+        public static string DecodeBase64(string text)
+        {
+            return Encoding.UTF8.GetString(Convert.FromBase64String(text));
+        }
     }
 }

@@ -24,5 +24,13 @@ namespace EVMETOR.AutoMess.Comm
         /// 当前产品数据库的产品编码
         /// </summary>
         public static string AppCode = "";
+
+        /// <summary>
+        /// 安装程序记录的安装目录（注册表 HKEY_LOCAL_MACHINE\SOFTWARE\EVMETOR\AutoMess 的 InstallationUrl）
+        /// </summary>
+        public static string InstallationUrl
+        {
+            get { return SIRegEditor.GetRegistryKey(@"HKEY_LOCAL_MACHINE\SOFTWARE\EVMETOR\AutoMess", "InstallationUrl", ""); }
+        }
     }
 }

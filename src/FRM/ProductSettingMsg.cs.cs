@@ -717,7 +717,16 @@ namespace EVMETOR.AutoMess.FRM
                 xmlDoc.Load(filepath);
                 XmlNode node = xmlDoc.SelectSingleNode("//connectionStrings");
                 XmlElement xe = (XmlElement)node.SelectNodes("add")[0];
-                string connectStr = Encoding.ASCII.GetString(Convert.FromBase64String(xe.GetAttribute("connectionString")));
+                // 有 eShopEN.ini 时连接串为两次 DES 加密，与测试连接的读法相同
+                string connectStr = File.Exists(this.textinstallurl.Text + "\\eShopEN.ini")
+                    ? new JavaScriptSerializer().Deserialize<string>(DES.DESDecrypt(DES.DESDecrypt(xe.GetAttribute("connectionString")
+                        , "DES_KEY_PLACEHOLDER_1"), "DES_KEY_PLACEHOLDER_2"))
+                    : Encoding.ASCII.GetString(Convert.FromBase64String(xe.GetAttribute("connectionString")));
+                if (connectStr == null)
+                {
+                    MessageBox.Show("请选择正确的路径，并确认所选路径对应系统能正常运行！");
+                    return false;
+                }
                 string port = "";
                 string[] lui = connectStr.Split(';');
                 string datasource = string.Empty;

@@ -612,6 +612,124 @@ namespace EVMETOR.AutoMess.FRM
 		}
 
 		/// <summary>
+		/// 把 SaveSetting 保存的设置读回各控件，是 SaveSetting 的逆过程
+		/// </summary>
+		private void InitSetting()
+		{
+			LoadSetting("consumer_auto", cbx1, txt1, txtMsg1);
+			LoadSetting("savecard_pay", cbx2, null, txtMsg2);
+			LoadSetting("vip_giv3", cbx3, null, txtMsg3);
+			LoadSetting("consumer_jici", cbx4, txt2, txtMsg4);
+			LoadSetting("jc_save", cbx5, null, txtMsg5);
+			LoadSetting("qh_save", cbx6, null, txtMsg6);
+			LoadSetting("th_save", cbx7, null, txtMsg7);
+			LoadSetting("card_save", cbx8, null, txtMsg8);
+			LoadSetting("gift_grant", cbx9, null, txtMsg9, true);
+			LoadSetting("gift_grantxx", cbx15, null, txtMsg15, true);
+			LoadSetting("fanli_save", cbx10, null, txtMsg10);
+			LoadSetting("jici_save", cbx11, null, txtMsg11);
+			LoadSetting("vip_bonus_points", cbx12, null, txtMsg12);
+			cbx13.Checked = SIGfunc.GetMessSysParm("ConsumptionAndStored", "0") == "1";
+			LoadSetting("pkg_save", cbx14, null, txtMsg14);
+			LoadSetting("vip", cbcare1, txtcare1, txtCareMsg1);
+			LoadSetting("remainderIntegral", cbcare2, txtcare2, txtCareMsg2);
+			LoadSetting("acc_num", cbcare3, txtcare3, txtCareMsg3);
+			LoadSetting("gift_overdate", cbcare4, txtcare4, txtCareMsg4);
+			LoadSetting("vip_new", cbcare5, null, txtCareMsg5);
+			LoadSetting("vipbabybirthday", cbcare6, txtcare6, txtCareMsg6);
+			LoadSetting("vip_grade", cbcare7, null, txtCareMsg7);
+			LoadSetting("stored_expire_warn", cbcare8, txtcare8, txtCareMsg8);
+			LoadSetting("card_little", cbcare9, txtcare9, txtCareMsg9);
+			LoadSetting("vipapp_confirm", cbcare11, null, txtCareMsg11);
+			LoadSetting("vipapp_cancel", cbcare12, null, txtCareMsg12);
+			LoadSetting("vipitem_advanceday", cbcare10, txtcare10, txtCareMsg10);
+			LoadSetting("vipoverdate", cbcare13, txtcare11, txtCareMsg13);
+			LoadSetting("vip_sav_overdate", cbcare14, txtcare12, txtCareMsg14);
+			LoadSetting("plusvip_save", cbplus1, null, txtPlusMsg1);
+			LoadSetting("plusvip_overdate", cbplus2, txtplus2, txtPlusMsg2);
+			LoadSetting("plus_vip", cbplus3, txtplus3, txtPlusMsg3);
+			LoadSetting("vip_comein", cbbranch1, null, txtBranchMsg1);
+			cbbranch2.Checked = SIGfunc.GetMessSysParm("vip_discounts", "0") == "1";
+			LoadSetting("vipcome_man", cbbranch3, null, txtBranchMsg3);
+			cbbranch4.Checked = SIGfunc.GetMessSysParm("vipoften_man", "0") == "1";
+			LoadSetting("vip_iteminstructions", cbbranch5, null, txtBranchMsg5);
+			LoadSetting("marking_send", cbbranch6, null, txtBranchMsg6);
+			LoadSetting("vip_faplan", cbbranch7, null, txtBranchMsg7);
+			// 先选发送方式，rdoMessWX_CheckedChanged 会清掉其他方式下的“只发微信”
+			switch (SIGfunc.GetSysParm("send_type", "0"))
+			{
+			case "1":
+				rdoWeixin.Checked = true;
+				break;
+			case "2":
+				rdoMessWX.Checked = true;
+				break;
+			case "3":
+				rdoNotSend.Checked = true;
+				break;
+			default:
+				rdoMessage.Checked = true;
+				break;
+			}
+			cbOnlySendWx.Checked = rdoMessWX.Checked && SIGfunc.GetSysParm("onlySendWx", "0") == "1";
+			txtInterval.Text = SIGfunc.GetMessSysParm("auto_time", "");
+			var saleTime = SIGfunc.GetMessSysParm("saleSMS_sendTitem", "00:00/23:59").Split('/');
+			SetTime(dtpbeginTitem, saleTime[0]);
+			SetTime(dtpendTitem, saleTime.Length > 1 ? saleTime[1] : "");
+			var careTime = SIGfunc.GetMessSysParm("careSMS_sendTitem", "00:00/23:59").Split('/');
+			SetTime(vipcarebegdate, careTime[0]);
+			SetTime(vipcareenddate, careTime.Length > 1 ? careTime[1] : "");
+			txtallsalehh.Text = SIGfunc.GetMessSysParm("allsalehh", "");
+			txtonlineorlinunder.Text = SIGfunc.GetMessSysParm("onlineorlinunder", "");
+			LoadSetting("clearmsg_save", cbxclearmsg, null, txtdaymsg);
+			LoadSetting("vipbirthday_save", cbxVipBirthday, null, txtvipbirthdaytime);
+			SetTime(txtdailyhh, SIGfunc.GetMessSysParm("daily_newcareinfo", ""));
+			// daysum："1/时间/手机号/决策者标志/明细标志"，关闭时为空
+			var daysum = SIGfunc.GetMessSysParm("daysum", "0").Split('/');
+			cbxisms.Checked = daysum[0] == "1";
+			SetTime(dtpTime, daysum.Length > 1 ? daysum[1] : "");
+			txtMoblie.Text = daysum.Length > 2 ? daysum[2] : "";
+			ckbDesFlag.Checked = daysum.Length > 3 && daysum[3] == "1";
+			IsSendDetailMessageToDecisionMaker.Checked = daysum.Length > 4 && daysum[4] == "1";
+			cbbSupplier.Text = SIGfunc.GetSysParm("mess_supplier", "");
+			txtAddr.Text = SIGfunc.GetSysParm("link_net_ref", "");
+			txtUser.Text = SIGfunc.GetSysParm("link_net_user", "");
+			txtPass.Text = SIGfunc.GetSysParm("link_net_pass", "");
+			txtMessName.Text = SIGfunc.GetSysParm("link_net_messname", "");
+			txtID.Text = SIGfunc.GetSysParm("link_net_id", "");
+		}
+
+		/// <summary>
+		/// 读回一项 "标志/模板" 或 "标志/参数/模板" 设置；withFlag 为真时值末尾另有一段固定的 "/1"（礼券发放）
+		/// </summary>
+		private void LoadSetting(string key, CheckBox flag, TextBox param, TextBox template, bool withFlag = false)
+		{
+			var value = SIGfunc.GetMessSysParm(key, "0");
+			if (withFlag && value.LastIndexOf('/') > 1)
+			{
+				value = value.Substring(0, value.LastIndexOf('/'));
+			}
+			var setting = MessSetting.Parse(value, param != null);
+			flag.Checked = setting.Flag;
+			if (param != null)
+			{
+				param.Text = setting.Param;
+			}
+			template.Text = setting.Template;
+		}
+
+		/// <summary>
+		/// 把 "HH:mm" 或 "HH:mm:ss" 设到时间控件；为空时保持原值
+		/// </summary>
+		private static void SetTime(DateTimePicker picker, string time)
+		{
+			if (!string.IsNullOrEmpty(time))
+			{
+				picker.Value = DateTime.Today.Add(TimeSpan.Parse(time));
+			}
+		}
+
+		/// <summary>
 		/// This handler is shared by the mode radios. The WeChat-only box shows only while
 		/// rdoMessWX is selected, and hiding it also unticks it so a stale tick is not saved.
 		/// </summary>

@@ -681,5 +681,90 @@ namespace EVMETOR.AutoMess.FRM {
             // message or closes the picker.
             _frmSelectMsg.ShowDialog();
         }
+
+        /// <summary>
+        /// 人脸识别功能是否开通（系统参数 face_func）
+        /// </summary>
+        private bool IsFaceFuncOn()
+        {
+            return SIGfunc.GetSysParm(EProductFunction.face_func.ToString(), "0") == "1";
+        }
+
+        /// <summary>
+        /// 防刷单功能是否开通（系统参数 vafunc19）
+        /// </summary>
+        private bool IsVafunc19on()
+        {
+            return SIGfunc.GetSysParm(EProductFunction.vafunc19.ToString(), "0") == "1";
+        }
+
+        /// <summary>
+        /// 发送测试短信并提示结果
+        /// </summary>
+        private void btnSend_Click(object sender, EventArgs e)
+        {
+            string text;
+            if (new SendMessage().SendMessageByJxt(txtNoteContent.Text, txtNotePhone.Text.Trim(), out text))
+            {
+                MessageBox.Show("测试短信发送成功！");
+            }
+            else
+            {
+                MessageBox.Show("测试短信发送失败：" + text);
+            }
+        }
+
+        /// <summary>
+        /// 显示或隐藏版本说明
+        /// </summary>
+        private void buttonEx1_Click(object sender, EventArgs e)
+        {
+            labupportmsg.Visible = !labupportmsg.Visible;
+        }
+
+        #region 窗体操作事件
+
+        private void btn_Save_Click(object sender, EventArgs e)
+        {
+            SaveSetting();
+            Close();
+        }
+
+        private void btn_Cancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void SendSetting_MouseDown(object sender, MouseEventArgs e)
+        {
+            this.beginMove = true;
+            this.currentXPosition = MousePosition.X;
+            this.currentYPosition = MousePosition.Y;
+        }
+
+        private void SendSetting_MouseLeave(object sender, EventArgs e)
+        {
+            this.currentXPosition = 0;
+            this.currentYPosition = 0;
+            this.beginMove = false;
+        }
+
+        private void SendSetting_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (this.beginMove)
+            {
+                this.Left += MousePosition.X - currentXPosition;
+                this.Top += MousePosition.Y - currentYPosition;
+                this.currentXPosition = MousePosition.X;
+                this.currentYPosition = MousePosition.Y;
+            }
+        }
+
+        private void SendSetting_MouseUp(object sender, MouseEventArgs e)
+        {
+            this.beginMove = false;
+        }
+
+        #endregion
     }
 }

@@ -6,6 +6,7 @@ using System.Threading;
 using System.IO;
 using System.Windows.Forms;
 using EVMETOR.AutoMess.Model;
+using EVMETOR.AutoMess.Comm;
 
 namespace EVMETOR.AutoMess.FRM
 {

@@ -44,3 +44,20 @@ INSERT INTO t_mess_parm (parm_id, parm_value) VALUES
  ('savecard_pay', '0/'), ('card_save', '0/'), ('vip_new', '0/'), ('vip_bonus_points', '0/'), ('gift_grant', '0/'),
  ('gift_overdate', '0/0/'), ('daysum', '0/08:00//0');
 INSERT INTO t_sys_parm (parm_id, parm_value) VALUES ('send_type', '0'), ('onlySendWx', '0');
+
+-- send settings and simulate send
+-- Message texts the template picker (frmSelectMsg) lists.
+CREATE TABLE t_mess_words (id BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY, title VARCHAR(50), content VARCHAR(4000));
+INSERT INTO t_mess_words (title, content) VALUES
+ ('消费提醒', '尊敬的#cust#sex，您本次消费#pay_amt元，获得积分#point_this，剩余积分#point_now。'),
+ ('生日祝福', '亲爱的#cust#sex，祝您生日快乐！#branch_name全体员工恭候您的光临。'),
+ ('储值提醒', '尊敬的#cust#sex，您的储值卡本次消费#save_this元，余额#save元。');
+-- Simulated sends (send_way S SMS, W WeChat), and the WeChat pushes the procedure writes for the latest W one.
+CREATE TABLE t_mess_simulate (id BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY, send_way CHAR(1), mess_type VARCHAR(10),
+  card_id VARCHAR(30), open_type VARCHAR(10), pay_amt DECIMAL(18,2), mess VARCHAR(4000), branch_no VARCHAR(20),
+  plan_no VARCHAR(50), oper_date DATETIME);
+CREATE TABLE t_wx_push (id BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY, simulate_id BIGINT, card_id VARCHAR(30),
+  mess VARCHAR(4000), codes VARCHAR(4000), code_values VARCHAR(4000), oper_date DATETIME);
+CREATE PROCEDURE pr_wxsf_write_push_simulate_msg(IN codes VARCHAR(4000), IN codeValues VARCHAR(4000))
+  INSERT INTO t_wx_push (simulate_id, card_id, mess, codes, code_values, oper_date)
+  SELECT id, card_id, mess, codes, codeValues, NOW() FROM t_mess_simulate WHERE id = (SELECT MAX(id) FROM t_mess_simulate WHERE send_way = 'W');
