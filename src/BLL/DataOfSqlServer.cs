@@ -1,4 +1,6 @@
+using EVMETOR.AutoMess.Comm;
 using EVMETOR.AutoMess.DAL;
+using EVMETOR.AutoMess.Model;
 using SystemManageDAL;
 
 namespace EVMETOR.AutoMess.BLL
@@ -11,6 +13,17 @@ namespace EVMETOR.AutoMess.BLL
         protected override string ConnectionString
         {
             get { return SqlHelper.connectionString; }
+        }
+
+        /// <summary>
+        /// 以该产品数据库为全局连接，并按其设置取产品编码、发送类型与只发微信
+        /// </summary>
+        public static void UseProduct(ProductDataInfo p)
+        {
+            SqlHelper.connectionString = SendMessingeBLL.GetConnectionString(p);
+            GlobalVar.AppCode = p.Product;
+            GlobalVar.SendType = SIGfunc.GetSysParm("send_type", "0");
+            GlobalVar.OnlySendWx = SIGfunc.GetSysParm("onlySendWx", "0") == "1";
         }
     }
 }

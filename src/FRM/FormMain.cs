@@ -22,6 +22,11 @@ namespace EVMETOR.AutoMess.FRM
         /// </summary>
         protected FlowLayoutPanel panelTool;
         private Button btnAdd;
+        private Button btnSetting;
+        private Button btnInstall;
+        private Button btnUninstall;
+        private Button btnStart;
+        private Button btnStop;
         private DataGridView dgvData;
         #endregion
 
@@ -154,12 +159,72 @@ namespace EVMETOR.AutoMess.FRM
             }
         }
 
+        /// <summary>
+        /// 发送设置：选中的数据库成为各窗体使用的数据库
+        /// </summary>
+        private void btnSetting_Click(object sender, EventArgs e)
+        {
+            ProductDataInfo p = SelectedProductData;
+            if (p == null)
+            {
+                MessageBox.Show("请先选择产品数据库！");
+                return;
+            }
+            BLL.DataOfSqlServer.UseProduct(p);
+            using (SendSetting frm = new SendSetting())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 安装、卸载、启动、停止选中数据库的发送服务（服务名、参数与 WxMessageSend.exe 同 ProductSettingMsg）
+        /// </summary>
+        private void btnService_Click(object sender, EventArgs e)
+        {
+            ProductDataInfo p = SelectedProductData;
+            if (p == null)
+            {
+                MessageBox.Show("请先选择产品数据库！");
+                return;
+            }
+            string serverName = p.Product + "-" + p.DBName;
+            try
+            {
+                if (sender == this.btnInstall || sender == this.btnUninstall)
+                {
+                    string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WxMessageSend.exe");
+                    string pathInfo = $"ProductName={p.ProductName};ProductId={p.ProductId};ExampleName={p.ExampleName};DBPort={p.DBPort}" +
+                        $";DBName={p.DBName};Account={p.Account};Password={p.Password};Product={p.Product}";
+                    ServiceHelper.ConfigService(serverName, p.DBName, file, new[] { serverName, pathInfo }, sender == this.btnInstall, p.Product);
+                }
+                else if (sender == this.btnStart)
+                {
+                    ServiceHelper.StartService(serverName);
+                }
+                else
+                {
+                    ServiceHelper.StopService(serverName);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            LoadData();
+        }
+
         #endregion
 
         private void InitializeComponent()
         {
             this.panelTool = new FlowLayoutPanel();
             this.btnAdd = new Button();
+            this.btnSetting = new Button();
+            this.btnInstall = new Button();
+            this.btnUninstall = new Button();
+            this.btnStart = new Button();
+            this.btnStop = new Button();
             this.dgvData = new DataGridView();
             this.panelTool.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvData)).BeginInit();
@@ -168,6 +233,11 @@ namespace EVMETOR.AutoMess.FRM
             // panelTool
             // 
             this.panelTool.Controls.Add(this.btnAdd);
+            this.panelTool.Controls.Add(this.btnSetting);
+            this.panelTool.Controls.Add(this.btnInstall);
+            this.panelTool.Controls.Add(this.btnUninstall);
+            this.panelTool.Controls.Add(this.btnStart);
+            this.panelTool.Controls.Add(this.btnStop);
             this.panelTool.Dock = DockStyle.Top;
             this.panelTool.Name = "panelTool";
             this.panelTool.Padding = new Padding(6);
@@ -184,6 +254,11 @@ namespace EVMETOR.AutoMess.FRM
             this.btnAdd.Text = "添加";
             this.btnAdd.UseVisualStyleBackColor = false;
             this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
+            ToolButton(this.btnSetting, "btnSetting", "发送设置", this.btnSetting_Click);
+            ToolButton(this.btnInstall, "btnInstall", "安装服务", this.btnService_Click);
+            ToolButton(this.btnUninstall, "btnUninstall", "卸载服务", this.btnService_Click);
+            ToolButton(this.btnStart, "btnStart", "启动服务", this.btnService_Click);
+            ToolButton(this.btnStop, "btnStop", "停止服务", this.btnService_Click);
             // 
             // dgvData
             // 
@@ -217,6 +292,22 @@ namespace EVMETOR.AutoMess.FRM
             this.panelTool.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvData)).EndInit();
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 按钮栏上的按钮，样式同“添加”
+        /// </summary>
+        private void ToolButton(Button button, string name, string text, EventHandler click)
+        {
+            button.BackColor = this.btnAdd.BackColor;
+            button.FlatStyle = FlatStyle.Flat;
+            button.Font = this.btnAdd.Font;
+            button.ForeColor = Color.White;
+            button.Name = name;
+            button.Size = this.btnAdd.Size;
+            button.Text = text;
+            button.UseVisualStyleBackColor = false;
+            button.Click += click;
         }
     }
 }

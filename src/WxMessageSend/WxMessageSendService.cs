@@ -5,7 +5,6 @@ using EVMETOR.AutoMess.BLL;
 using EVMETOR.AutoMess.Comm;
 using EVMETOR.AutoMess.Model;
 using EVMETOR.AutoMess.Products;
-using SystemManageDAL;
 
 namespace EVMETOR.AutoMess.WxMessageSend
 {
@@ -68,10 +67,7 @@ namespace EVMETOR.AutoMess.WxMessageSend
 
         protected override void OnStart(string[] args)
         {
-            SqlHelper.connectionString = SendMessingeBLL.GetConnectionString(product);
-            GlobalVar.AppCode = product.Product;
-            GlobalVar.SendType = SIGfunc.GetSysParm("send_type", "0");
-            GlobalVar.OnlySendWx = SIGfunc.GetSysParm("onlySendWx", "0") == "1";
+            DataOfSqlServer.UseProduct(product);
             int minutes;
             if (!int.TryParse(SIGfunc.GetMessSysParm("auto_time", "1"), out minutes) || minutes < 1) minutes = 1;
             sendTimer = new Timer(state => Run(false), null, 0, minutes * 60000);

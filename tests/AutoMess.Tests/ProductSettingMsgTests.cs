@@ -109,7 +109,7 @@ namespace EVMETOR.AutoMess.Tests
             return f;
         }
 
-        private static object Field(object o, string name)
+        internal static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
@@ -117,7 +117,7 @@ namespace EVMETOR.AutoMess.Tests
         /// <summary>
         /// Calls a private click handler; returns the texts of the message boxes it showed (closed by a timer).
         /// </summary>
-        private static List<string> Click(Form f, string handler)
+        internal static List<string> Click(Form f, string handler, object sender = null)
         {
             var shown = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -130,7 +130,7 @@ namespace EVMETOR.AutoMess.Tests
                 }
             };
             timer.Start();
-            f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { sender, EventArgs.Empty });
             timer.Dispose();
             return shown;
         }

@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.ServiceProcess;
 using System.Threading;
+using System.Windows.Forms;
+using EVMETOR.AutoMess.Comm;
+using EVMETOR.AutoMess.FRM;
 using Xunit;
 
 namespace EVMETOR.AutoMess.Tests
@@ -37,6 +42,7 @@ namespace EVMETOR.AutoMess.Tests
             s.SetMess("vip_new", "1/欢迎#cust");
             s.Exec("INSERT INTO t_vip_info (card_id, vip_name, mobile, oper_date) VALUES ('S1', '李四', '13700000002', @d)", "@d", DateTime.Now);
             s.Exec("INSERT INTO t_vip_flow (flow_no, flow_type, card_id, oper_date) VALUES ('N1', 'N', 'S1', @d)", "@d", DateTime.Now);
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutoMess.local.config"), "<appSettings><add key=\"DbProvider\" value=\"MySqlConnector\" /></appSettings>");
         }
 
         [Fact]
@@ -44,7 +50,6 @@ namespace EVMETOR.AutoMess.Tests
         {
             NewCardDue(s, "ew_service");
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            File.WriteAllText(Path.Combine(bin, "AutoMess.local.config"), "<appSettings><add key=\"DbProvider\" value=\"MySqlConnector\" /></appSettings>");
             string data = "ProductName=社区店5.0;ProductId=0;ExampleName=127.0.0.1;DBPort=;DBName=ew_service;Account=automess;Password=automess;Product=eShop5";
             var psi = new ProcessStartInfo("mono", $"/usr/lib/mono/4.5/mono-service.exe -l:{Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lock")} -d:{bin} {Path.Combine(bin, "WxMessageSend.exe")} /name=eShop5-ew_service /data={data}") { UseShellExecute = false };
             psi.EnvironmentVariables.Remove("MONO_PATH");
@@ -59,6 +64,46 @@ namespace EVMETOR.AutoMess.Tests
                 {
                     service.Kill();
                 }
+            }
+        }
+
+        [Fact]
+        public void MainWindowInstallsStartsAndStopsTheService()
+        {
+            NewCardDue(s, "ew_window");
+            string dir = Path.Combine(Path.GetTempPath(), "automess-svc-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string services = Environment.GetEnvironmentVariable("AUTOMESS_SERVICES");
+            Environment.SetEnvironmentVariable("AUTOMESS_SERVICES", Path.Combine(dir, "services.txt"));
+            GlobalVar.DataConfigFile = "DataConfig-svc.xml";
+            string config = Path.Combine(Application.StartupPath, GlobalVar.DataConfigFile);
+            try
+            {
+                new SIXmlEditor(config).SaveConfig();
+                SIXmlEditor.CreateXmlNodeAttr(config, "Data", "id", Guid.NewGuid().ToString(), new Dictionary<string, string> {
+                    { "ProductName", "社区店5.0" }, { "ProductId", "0" }, { "ExampleName", "127.0.0.1" }, { "DBPort", "" }, { "DBName", "ew_window" },
+                    { "Password", EncryptAndDecrypt.EncodeBase64("automess") }, { "Account", "automess" }, { "Product", "eShop5" } });
+                using (var main = new FormMain())
+                {
+                    main.Show();
+                    Action<string> click = name => Assert.Empty(ProductSettingMsgTests.Click(main, "btnService_Click", ProductSettingMsgTests.Field(main, name)));
+                    click("btnInstall");
+                    Assert.True(ServiceHelper.IsServiceExisted("eShop5-ew_window"));
+                    click("btnStart");
+                    Assert.Equal(ServiceControllerStatus.Running, ServiceHelper.GetServiceStatus("eShop5-ew_window"));
+                    Assert.True(WaitForSent(s, 1));
+                    click("btnStop");
+                    Assert.Equal(ServiceControllerStatus.Stopped, ServiceHelper.GetServiceStatus("eShop5-ew_window"));
+                    click("btnUninstall");
+                    Assert.False(ServiceHelper.IsServiceExisted("eShop5-ew_window"));
+                }
+            }
+            finally
+            {
+                File.Delete(config);
+                GlobalVar.DataConfigFile = "DataConfig.xml";
+                Environment.SetEnvironmentVariable("AUTOMESS_SERVICES", services);
+                Directory.Delete(dir, true);
             }
         }
     }
