@@ -21,7 +21,7 @@ namespace EVMETOR.AutoMess.BLL
         public static void UseProduct(ProductDataInfo p)
         {
             SqlHelper.connectionString = SendMessingeBLL.GetConnectionString(p);
-            GlobalVar.AppCode = p.Product;
+            GlobalVar.AppCode = p.Product.ToLower();
             GlobalVar.SendType = SIGfunc.GetSysParm("send_type", "0");
             GlobalVar.OnlySendWx = SIGfunc.GetSysParm("onlySendWx", "0") == "1";
         }

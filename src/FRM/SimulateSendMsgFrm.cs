@@ -134,7 +134,7 @@ namespace EVMETOR.AutoMess.FRM
                 eleDic.Add("#save", new MsgElement() { Code = "#save", Name = "储值卡余额", DefValue = "2000", Description = "" });
                 // These codes exist only for the two named products. Under any other AppCode they
                 // are absent, so a message using them keeps the literal code.
-                if (GlobalVar.AppCode.ToLower() == ProductInfo.ehopYYT6_DB_Name || GlobalVar.AppCode.ToLower() == ProductInfo.ehopFS5_DB_Name)
+                if (GlobalVar.AppCode == ProductInfo.ehopYYT6_DB_Name || GlobalVar.AppCode == ProductInfo.ehopFS5_DB_Name)
                 {
                     eleDic.Add("#save_type", new MsgElement() { Code = "#save_type", Name = "储值卡类型", DefValue = "", Description = "" });
                     eleDic.Add("#plus_name", new MsgElement() { Code = "#plus_name", Name = "PLUS会员方案名称", DefValue = "", Description = "" });

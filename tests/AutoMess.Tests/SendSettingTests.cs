@@ -58,7 +58,7 @@ namespace EVMETOR.AutoMess.Tests
             {
                 Assert.Equal(new object[] { false, false }, new object[] { Get(Field(f, "cbx4"), "Enabled"), Get(Field(f, "cbx15"), "Enabled") });
             }
-            GlobalVar.AppCode = "eShop5";
+            GlobalVar.AppCode = "eshop5";
             s.SetSys("WeixintongVer", "20191203");
             using (var f = new SendSetting())
             {

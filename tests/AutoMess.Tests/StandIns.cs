@@ -43,7 +43,7 @@ namespace EVMETOR.AutoMess.Tests
             SqlHelper.connectionString = BLL.SendMessingeBLL.GetConnectionString(p);
             Comm.GlobalVar.SendType = "0";
             Comm.GlobalVar.OnlySendWx = false;
-            Comm.GlobalVar.AppCode = product;
+            Comm.GlobalVar.AppCode = product.ToLower();
             SetSys("mess_supplier", BLL.SendMessage.JxtSupplier);
             SetSys("link_net_ref", $"http://127.0.0.1:{SmsPort}/sms");
             SetSys("link_net_id", SmsId);
