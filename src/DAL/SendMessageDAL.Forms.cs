@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using EVMETOR.AutoMess.Comm;
 using EVMETOR.AutoMess.JsonClass;
 
 namespace EVMETOR.AutoMess.DAL
@@ -31,9 +30,7 @@ namespace EVMETOR.AutoMess.DAL
             DataTable dt = Query("SELECT card_id, vip_name, vip_sex, mobile, now_acc_num, residual_amt, openid, branch_no FROM t_vip_info WHERE card_id=@v OR mobile=@v", "@v", vipInfo);
             foreach (DataRow r in dt.Rows)
             {
-                decimal residual;
-                decimal.TryParse(EncryptAndDecrypt.Decrypt(r["residual_amt"].ToString()), out residual);
-                r["residual_amt"] = (residual / 10000).ToString("0.00");
+                r["residual_amt"] = Residual(r["residual_amt"]);
             }
             return dt;
         }

@@ -493,9 +493,7 @@ namespace EVMETOR.AutoMess.DAL
                 values["#point_now"] = Amount(v["now_acc_num"]);
                 values["#cumulative_acc"] = Amount(v["acc_num"]);
                 values["#vip_grade"] = v["vip_grade"].ToString();
-                decimal residual;
-                decimal.TryParse(EncryptAndDecrypt.Decrypt(v["residual_amt"].ToString()), out residual);
-                values["#save"] = (residual / 10000).ToString("0.00");
+                values["#save"] = Residual(v["residual_amt"]);
                 values["#branch_name"] = v["branch_name"].ToString();
                 values["#phoneNum"] = v["phone"].ToString();
                 values["#address"] = v["address"].ToString();
@@ -533,6 +531,16 @@ namespace EVMETOR.AutoMess.DAL
                 content = content.Replace(pair.Key, pair.Value);
             }
             return content;
+        }
+
+        /// <summary>
+        /// 解密后的储值余额（存储值为金额的 10000 倍）
+        /// </summary>
+        private static string Residual(object value)
+        {
+            decimal residual;
+            decimal.TryParse(EncryptAndDecrypt.Decrypt(value.ToString()), out residual);
+            return (residual / 10000).ToString("0.00");
         }
 
         private static string Amount(object value)
