@@ -164,7 +164,7 @@ namespace EVMETOR.AutoMess.FRM
                     return;
                 }
 
-                if (bllDataOfSqlServer.TestConnection(this.textExampleName.Text.Trim(), this.textDbName.Text.Trim(),
+                if (bllDataOfSqlServer.TestConnection(this.textExampleName.Text.Trim() + (string.IsNullOrEmpty(this.textDBPort.Text.Trim()) ? "" : "," + this.textDBPort.Text.Trim()), this.textDbName.Text.Trim(),
                      this.textAccount.Text.Trim(), this.textPassword.Text.Trim()))
                 {
                     MessageBox.Show("数据库连接成功");
@@ -192,7 +192,12 @@ namespace EVMETOR.AutoMess.FRM
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(filepath);
             XmlNode node = xmlDoc.SelectSingleNode("//connectionStrings");
-            XmlElement xe = (XmlElement)node.SelectNodes("add")[0];
+            XmlElement xe = node == null ? null : (XmlElement)node.SelectNodes("add")[0];
+            if (xe == null)
+            {
+                MessageBox.Show("请选择正确的路径，并确认所选路径对应系统能正常运行！");
+                return;
+            }
             string connectStr = "";
             string filepath2 = this.textinstallurl.Text + "\\eShopEN.ini";
             if (File.Exists(filepath2))
@@ -209,7 +214,15 @@ namespace EVMETOR.AutoMess.FRM
             }
             else
             {
-                connectStr = Encoding.ASCII.GetString(Convert.FromBase64String(xe.GetAttribute("connectionString")));
+                try
+                {
+                    connectStr = Encoding.ASCII.GetString(Convert.FromBase64String(xe.GetAttribute("connectionString")));
+                }
+                catch (FormatException)
+                {
+                    MessageBox.Show("请选择正确的路径，并确认所选路径对应系统能正常运行！");
+                    return;
+                }
             }
             string[] lui = connectStr.Split(';');
             string database = string.Empty;
@@ -404,6 +417,11 @@ namespace EVMETOR.AutoMess.FRM
                     XmlNodeList llist2 = list2.ChildNodes;
                     foreach (XmlElement list3 in llist2)
                     {
+                        // 修改时不与自身比较
+                        if (this.settingdata != null && list3.GetAttribute("id") == this.settingdata.Id)
+                        {
+                            continue;
+                        }
                         XmlNodeList xn = list3.SelectNodes("add");
                         ProductDataInfo plist = new ProductDataInfo();
                         plist.key = list3.Name;
@@ -652,7 +670,7 @@ namespace EVMETOR.AutoMess.FRM
                     return;
                 }
 
-                if (!bllDataOfSqlServer.TestConnection(this.textExampleName.Text.Trim(), this.textDbName.Text.Trim(),
+                if (!bllDataOfSqlServer.TestConnection(this.textExampleName.Text.Trim() + (string.IsNullOrEmpty(this.textDBPort.Text.Trim()) ? "" : "," + this.textDBPort.Text.Trim()), this.textDbName.Text.Trim(),
                      this.textAccount.Text.Trim(), this.textPassword.Text.Trim()))
                 {
                     MessageBox.Show("数据库连接失败，请检查数据库是否填写正确");
@@ -778,7 +796,7 @@ namespace EVMETOR.AutoMess.FRM
                 //产品
                 string productName = Enum.GetName(typeof(EProducts), this.cbProduct.SelectedIndex);
                 //服务名称
-                string serverName = productName + "-" + this.textDbName.Text.Trim();
+                string serverName = productName + "-" + database;
                 //是否存储已存在服务
                 if (ServiceHelper.IsServiceExisted(serverName))
                 {
@@ -788,7 +806,7 @@ namespace EVMETOR.AutoMess.FRM
                         $";ExampleName={datasource};DBPort=;DBName={database}" +
                         $";Account={username};Password={password};Product={productName}";
                     string[] args = { serverName, pathInfo };
-                    var check = ServiceHelper.ConfigService(serverName, this.textDbName.Text.Trim(), file, args, false, productName);
+                    var check = ServiceHelper.ConfigService(serverName, database, file, args, false, productName);
                     if (!check)
                     {
                         return false;

@@ -445,13 +445,13 @@ namespace EVMETOR.AutoMess.FRM {
                 buttonEx1.Enabled = false;
                 labupportmsg.Enabled = false;
 
-                btnsimulatesend11.Enabled = false;
+                btnCareSmlSend11.Enabled = false;
                 // Disabled ButtonEx controls are also painted grey by hand. Setting Enabled alone
                 // does not grey them out visually. Any button disabled elsewhere in this class
                 // needs the same colour assignment to look consistent.
-                btnsimulatesend11.BackColor = Color.FromArgb(225, 224, 224, 224);
-                btnsimulatesend12.Enabled = false;
-                btnsimulatesend12.BackColor = Color.FromArgb(225, 224, 224, 224);
+                btnCareSmlSend11.BackColor = Color.FromArgb(225, 224, 224, 224);
+                btnCareSmlSend12.Enabled = false;
+                btnCareSmlSend12.BackColor = Color.FromArgb(225, 224, 224, 224);
             }
 
             // 子卖单统计
@@ -680,6 +680,7 @@ namespace EVMETOR.AutoMess.FRM {
             // The dialog is modal, so the settings window stays blocked until the user picks a
             // message or closes the picker.
             _frmSelectMsg.ShowDialog();
+            _frmSelectMsg.Dispose();
         }
 
         /// <summary>

@@ -624,7 +624,7 @@ namespace EVMETOR.AutoMess.FRM
         private void btnQuery_Click(object sender, EventArgs e)
         {
             string vipInfo = txtVipinfo.Text;
-            if (string.IsNullOrEmpty(vipInfo))
+            if (string.IsNullOrEmpty(vipInfo) || vipInfo == notes)
             {
                 MessageBox.Show("请输入需要模拟发送的会员信息!");
                 return;

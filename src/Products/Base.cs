@@ -26,13 +26,12 @@ namespace EVMETOR.AutoMess.Products
             DbLogin = "dbuser";
             DbPassword = "YOUR_DB_PASSWORD";
             dt1 = bllDataOfSqlServer.GetMessageInfoAuto();
-            // The setting is read as "start/end", split on '/'. A value with no '/' leaves one
-            // element, so index 1 throws and the constructor fails.
+            // The setting is read as "start/end", split on '/'. A value with no '/' has no end.
             string[] sendTimes = dt1.Rows[0]["saleSMS_sendTitem"].ToString().Split('/');
             string startText = sendTimes[0];
-            string endText = sendTimes[1];
+            string endText = sendTimes.Length > 1 ? sendTimes[1] : string.Empty;
             // If either side of the '/' is blank, the window becomes the whole current day.
-            if (string.IsNullOrEmpty(sendTimes[0]) || string.IsNullOrEmpty(sendTimes[1]))
+            if (string.IsNullOrEmpty(startText) || string.IsNullOrEmpty(endText))
             {
                 // "yyy" gives a year of at least three digits, so a four-digit year prints in
                 // full, e.g. "2015-06-01 00:00:00".
@@ -128,9 +127,7 @@ namespace EVMETOR.AutoMess.Products
 
             // A multicast delegate runs its handlers one after another on this thread, in the
             // order they were added. An exception that escapes one handler stops all the handlers
-            // after it. SendMessageOfGiftOverdate, SendMessageOfMemberUseIntegral and
-            // SendMessageOfSendCoupons have no outer catch, and the gift-overdate handler runs
-            // right after the waiting queue.
+            // after it, so each handler catches and logs its own.
             send.Invoke();
         }
         /// <summary>
@@ -663,46 +660,51 @@ namespace EVMETOR.AutoMess.Products
         /// </summary>
         protected virtual void SendMessageOfMemberUseIntegral()
         {
-            DataTable dt = new DataTable();
-            // The layout is "flag/template", with no threshold.
-            string allMos1 = dt1.Rows[0]["vip_giv3"].ToString();//会员使用积分兑换消费时自动发送
-            string[] strArrAll1 = allMos1.Split('/');
-            // There is no try around this method. A bad setting or a failing query here escapes
-            // into the multicast and stops the handlers after it.
-            if (strArrAll1[0].ToString().Equals("1") && GlobalVar.SendType != "1")
+            try
             {
-                dt = bllDataOfSqlServer.GetVipGift();
-                for (int i = 0; i < dt.Rows.Count; i++)
+                DataTable dt = new DataTable();
+                // The layout is "flag/template", with no threshold.
+                string allMos1 = dt1.Rows[0]["vip_giv3"].ToString();//会员使用积分兑换消费时自动发送
+                string[] strArrAll1 = allMos1.Split('/');
+                if (strArrAll1[0].ToString().Equals("1") && GlobalVar.SendType != "1")
                 {
-                    string phone = dt.Rows[i]["mobile"].ToString();
-                    string card_id = dt.Rows[i]["card_id"].ToString();
-                    if (phone.Trim() != "")
+                    dt = bllDataOfSqlServer.GetVipGift();
+                    for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        decimal jifen = 0;
-                        // If giv_acc_num does not parse, 0 points are passed into the template.
-                        decimal.TryParse(dt.Rows[i]["giv_acc_num"].ToString(), out jifen);
-                        string message = bllDataOfSqlServer.SetParamtes(strArrAll1[1].ToString(), phone, "", card_id, jifen, "");
-                        try
+                        string phone = dt.Rows[i]["mobile"].ToString();
+                        string card_id = dt.Rows[i]["card_id"].ToString();
+                        if (phone.Trim() != "")
                         {
-
-                            #region 新的发送方式
-                            string requestNo = string.Empty;
-                            if (sendMessage.SendMessageByJxt(message, phone, out requestNo))
+                            decimal jifen = 0;
+                            // If giv_acc_num does not parse, 0 points are passed into the template.
+                            decimal.TryParse(dt.Rows[i]["giv_acc_num"].ToString(), out jifen);
+                            string message = bllDataOfSqlServer.SetParamtes(strArrAll1[1].ToString(), phone, "", card_id, jifen, "");
+                            try
                             {
-                                // Marking the redemption row is what stops a resend, and it
-                                // happens only after a successful send.
-                                bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
-                                bllDataOfSqlServer.InsertLog(message + Ended, phone, "积分兑换自动发送", dt.Rows[i]["vip_name"].ToString());
+
+                                #region 新的发送方式
+                                string requestNo = string.Empty;
+                                if (sendMessage.SendMessageByJxt(message, phone, out requestNo))
+                                {
+                                    // Marking the redemption row is what stops a resend, and it
+                                    // happens only after a successful send.
+                                    bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
+                                    bllDataOfSqlServer.InsertLog(message + Ended, phone, "积分兑换自动发送", dt.Rows[i]["vip_name"].ToString());
+                                }
+                                else { ErrorLog.WriteErrorLog("发送冲减积分通知错误：" + requestNo); }
+                                #endregion
                             }
-                            else { ErrorLog.WriteErrorLog("发送冲减积分通知错误：" + requestNo); }
-                            #endregion
-                        }
-                        catch (Exception ex)
-                        {
-                            ErrorLog.WriteErrorLog("冲减积分通知错误：" + ex.ToString());
+                            catch (Exception ex)
+                            {
+                                ErrorLog.WriteErrorLog("冲减积分通知错误：" + ex.ToString());
+                            }
                         }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.WriteErrorLog("发送【积分兑换】短信报错：" + ex.ToString());
             }
         }
 
@@ -905,82 +907,87 @@ namespace EVMETOR.AutoMess.Products
         /// </summary>
         protected virtual void SendMessageOfSendCoupons()
         {
-            DataTable dt = new DataTable();
-            // The layout is "flag/template".
-            string GiftGrant = dt1.Rows[0]["gift_grant"].ToString();//发送礼券
-            string[] str = GiftGrant.Split('/');
-            if (str[0].ToString().Equals("1"))
+            try
             {
-
-                dt = bllDataOfSqlServer.GetGiftBrantDataList();
-                // A null table is treated as nothing to send.
-                if (dt != null)
+                DataTable dt = new DataTable();
+                // The layout is "flag/template".
+                string GiftGrant = dt1.Rows[0]["gift_grant"].ToString();//发送礼券
+                string[] str = GiftGrant.Split('/');
+                if (str[0].ToString().Equals("1"))
                 {
-                    string phone, card_id, giftcert_no, message, gift_kind;
-                    foreach (DataRow dr in dt.Rows)
-                    {
-                        phone = dr["mobile"].ToString();
-                        card_id = dr["card_id"].ToString();
-                        giftcert_no = dr["giftcert_no"].ToString();
-                        message = bllDataOfSqlServer.SetParamtes(str[1].ToString(), phone, "", card_id, 0m, "");
-                        gift_kind = dr["gift_kind"].ToString();
-                        //检测数据库当中是否已经发送过相同礼券卡号的信息
-                        if (bllDataOfSqlServer.GetGiftGrantFromMess(card_id, giftcert_no))
-                        {
-                            //若有变量信息则替换
-                            if (message.Contains("#giftcert_no"))
-                            {
-                                // Replace swaps every occurrence of the placeholder. These swaps
-                                // run after SetParamtes has filled in its own fields.
-                                message = message.Replace("#giftcert_no", dr["giftcert_no"].ToString());
-                            }
-                            if (message.Contains("#gift_money"))
-                            {
-                                message = message.Replace("#gift_money", dr["gift_money"].ToString());
-                            }
-                            if (message.Contains("#gift_begin_date"))
-                            {
-                                // There is no DBNull guard here, unlike the expiry notice. A null
-                                // date throws outside the inner try and ends the method, and
-                                // through the multicast the handlers after it.
-                                message = message.Replace("#gift_begin_date", Convert.ToDateTime(dr["begin_date"]).ToString("yyyy-MM-dd"));
-                            }
-                            if (message.Contains("#gift_end_date"))
-                            {
-                                message = message.Replace("#gift_end_date", Convert.ToDateTime(dr["end_date"]).ToString("yyyy-MM-dd"));
-                            }
 
-                            try
+                    dt = bllDataOfSqlServer.GetGiftBrantDataList();
+                    // A null table is treated as nothing to send.
+                    if (dt != null)
+                    {
+                        string phone, card_id, giftcert_no, message, gift_kind;
+                        foreach (DataRow dr in dt.Rows)
+                        {
+                            phone = dr["mobile"].ToString();
+                            card_id = dr["card_id"].ToString();
+                            giftcert_no = dr["giftcert_no"].ToString();
+                            message = bllDataOfSqlServer.SetParamtes(str[1].ToString(), phone, "", card_id, 0m, "");
+                            gift_kind = dr["gift_kind"].ToString();
+                            //检测数据库当中是否已经发送过相同礼券卡号的信息
+                            if (bllDataOfSqlServer.GetGiftGrantFromMess(card_id, giftcert_no))
                             {
-                                if (GlobalVar.SendType == "0" || GlobalVar.SendType == "2")
+                                //若有变量信息则替换
+                                if (message.Contains("#giftcert_no"))
                                 {
-                                    string requestNo = string.Empty;
-                                    //新的发送方式
-                                    if (sendMessage.SendMessageByJxt(message, phone, out requestNo))
-                                    {
-                                        // The certificate is recorded only after a successful
-                                        // send, so a failed SMS is tried again.
-                                        bllDataOfSqlServer.Eshop5InsertNewGiftGrant(card_id, dr["giftcert_no"].ToString(), dr["gift_money"].ToString());
-                                        bllDataOfSqlServer.InsertLog(message + Ended, phone, "赠送礼券后自动发送", dr["vip_name"].ToString(), card_id);
-                                    }
-                                    else { ErrorLog.WriteErrorLog("发送【礼券发送提醒】短信给运营商时报错：" + requestNo); }
+                                    // Replace swaps every occurrence of the placeholder. These swaps
+                                    // run after SetParamtes has filled in its own fields.
+                                    message = message.Replace("#giftcert_no", dr["giftcert_no"].ToString());
                                 }
-                                if (GlobalVar.SendType == "1" || GlobalVar.SendType == "2")
+                                if (message.Contains("#gift_money"))
                                 {
-                                    // Only gift_kind "0" gets a Wx record.
-                                    if (gift_kind == "0")
+                                    message = message.Replace("#gift_money", dr["gift_money"].ToString());
+                                }
+                                if (message.Contains("#gift_begin_date"))
+                                {
+                                    // A DBNull date becomes an empty string, as in the expiry notice.
+                                    message = message.Replace("#gift_begin_date", dr["begin_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dr["begin_date"]).ToString("yyyy-MM-dd"));
+                                }
+                                if (message.Contains("#gift_end_date"))
+                                {
+                                    message = message.Replace("#gift_end_date", dr["end_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dr["end_date"]).ToString("yyyy-MM-dd"));
+                                }
+
+                                try
+                                {
+                                    if (GlobalVar.SendType == "0" || GlobalVar.SendType == "2")
                                     {
-                                        bllDataOfSqlServer.Eshop5InsertNewGiftGrantWX(card_id, dr["giftcert_no"].ToString(), dr["gift_money"].ToString());
+                                        string requestNo = string.Empty;
+                                        //新的发送方式
+                                        if (sendMessage.SendMessageByJxt(message, phone, out requestNo))
+                                        {
+                                            // The certificate is recorded only after a successful
+                                            // send, so a failed SMS is tried again.
+                                            bllDataOfSqlServer.Eshop5InsertNewGiftGrant(card_id, dr["giftcert_no"].ToString(), dr["gift_money"].ToString());
+                                            bllDataOfSqlServer.InsertLog(message + Ended, phone, "赠送礼券后自动发送", dr["vip_name"].ToString(), card_id);
+                                        }
+                                        else { ErrorLog.WriteErrorLog("发送【礼券发送提醒】短信给运营商时报错：" + requestNo); }
+                                    }
+                                    if (GlobalVar.SendType == "1" || GlobalVar.SendType == "2")
+                                    {
+                                        // Only gift_kind "0" gets a Wx record.
+                                        if (gift_kind == "0")
+                                        {
+                                            bllDataOfSqlServer.Eshop5InsertNewGiftGrantWX(card_id, dr["giftcert_no"].ToString(), dr["gift_money"].ToString());
+                                        }
                                     }
                                 }
-                            }
-                            catch (Exception ex)
-                            {
-                                ErrorLog.WriteErrorLog("发送【礼券发送提醒】短信给运营商时报错" + ex.ToString());
+                                catch (Exception ex)
+                                {
+                                    ErrorLog.WriteErrorLog("发送【礼券发送提醒】短信给运营商时报错" + ex.ToString());
+                                }
                             }
                         }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.WriteErrorLog("发送【礼券发送提醒】短信报错：" + ex.ToString());
             }
         }
 
@@ -989,100 +996,107 @@ namespace EVMETOR.AutoMess.Products
         /// </summary>
         protected virtual void SendMessageOfGiftOverdate()
         {
-            DataTable dt = new DataTable();
-            // The layout is "flag/days before expiry/template".
-            string allMos2 = dt1.Rows[0]["gift_overdate"].ToString();//会员礼券还有N天到期
-            string[] strArrAll2 = allMos2.Split('/');
-            if (strArrAll2[0].ToString().Equals("1"))
+            try
             {
-
-                DateTime timeNow_Start = saveStartSendTiem;//定时发送开始时间
-                DateTime timeNow_end = saveEndSendTiem;//定时发送结束时间
-                DateTime timeNow = DateTime.Now;//现在的时间
-
-                // This uses the constructor's window, with both bounds exclusive, unlike the
-                // birthday notices, which use time_Start/time_end.
-                if (DateTime.Compare(timeNow_Start, timeNow) < 0 && DateTime.Compare(timeNow_end, timeNow) > 0)
+                DataTable dt = new DataTable();
+                // The layout is "flag/days before expiry/template".
+                string allMos2 = dt1.Rows[0]["gift_overdate"].ToString();//会员礼券还有N天到期
+                string[] strArrAll2 = allMos2.Split('/');
+                if (strArrAll2[0].ToString().Equals("1"))
                 {
-                    //并且数据库中这几天没有发送过这个类型的就发送
-                    dt = bllDataOfSqlServer.GetObjpoAllList13(Convert.ToInt32(strArrAll2[1]));
 
-                    for (int i = 0; i <= dt.Rows.Count - 1; i++)
+                    DateTime timeNow_Start = saveStartSendTiem;//定时发送开始时间
+                    DateTime timeNow_end = saveEndSendTiem;//定时发送结束时间
+                    DateTime timeNow = DateTime.Now;//现在的时间
+
+                    // This uses the constructor's window, with both bounds exclusive, unlike the
+                    // birthday notices, which use time_Start/time_end.
+                    if (DateTime.Compare(timeNow_Start, timeNow) < 0 && DateTime.Compare(timeNow_end, timeNow) > 0)
                     {
-                        string phone = dt.Rows[i]["mobile"].ToString();
-                        string card_id = dt.Rows[i]["card_id"].ToString();
-                        string giftcert_no = dt.Rows[i]["giftcert_no"].ToString();
-                        string gift_kind = dt.Rows[i]["gift_kind"].ToString();
-                        if (phone.Trim() != "")
+                        //并且数据库中这几天没有发送过这个类型的就发送
+                        dt = bllDataOfSqlServer.GetObjpoAllList13(Convert.ToInt32(strArrAll2[1]));
+
+                        for (int i = 0; i <= dt.Rows.Count - 1; i++)
                         {
-                            string message = bllDataOfSqlServer.SetParamtes(strArrAll2[2].ToString(), phone, "", card_id, 0m, "");
-                            //若有变量信息则替换
-                            if (message.Contains("#giftcert_no"))
+                            string phone = dt.Rows[i]["mobile"].ToString();
+                            string card_id = dt.Rows[i]["card_id"].ToString();
+                            string giftcert_no = dt.Rows[i]["giftcert_no"].ToString();
+                            string gift_kind = dt.Rows[i]["gift_kind"].ToString();
+                            if (phone.Trim() != "")
                             {
-                                message = message.Replace("#giftcert_no", dt.Rows[i]["giftcert_no"].ToString());
-                            }
-                            if (message.Contains("#gift_money"))
-                            {
-                                message = message.Replace("#gift_money", dt.Rows[i]["gift_money"].ToString());
-                            }
-                            if (message.Contains("#gift_begin_date"))
-                            {
-                                // A DBNull date becomes an empty string instead of throwing.
-                                message = message.Replace("#gift_begin_date", dt.Rows[i]["begin_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dt.Rows[i]["begin_date"]).ToString("yyyy-MM-dd"));
-                            }
-                            if (message.Contains("#gift_end_date"))
-                            {
-                                message = message.Replace("#gift_end_date", dt.Rows[i]["end_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dt.Rows[i]["end_date"]).ToString("yyyy-MM-dd"));
-                            }
-                            if (message.Contains("#gift_type"))
-                            {
-                                message = message.Replace("#gift_type", dt.Rows[i]["cert_type"].ToString());
-                            }
-                            if (message.Contains("#gift_memo"))
-                            {
-                                message = message.Replace("#gift_memo", dt.Rows[i]["gift_memo"].ToString());
-                            }
-
-
-                            // True means no expiry notice is recorded yet for this card and
-                            // certificate.
-                            if (bllDataOfSqlServer.GetVipGift_Overdate(card_id, giftcert_no))
-                            {
-                                try
+                                string message = bllDataOfSqlServer.SetParamtes(strArrAll2[2].ToString(), phone, "", card_id, 0m, "");
+                                //若有变量信息则替换
+                                if (message.Contains("#giftcert_no"))
                                 {
-                                    //并且不属于只发送微信提醒的会员
-                                    if (!(GlobalVar.OnlySendWx && GlobalVar.SendType == "2" && bllDataOfSqlServer.IsOpenID(card_id)))
-                                    {
-                                        if (GlobalVar.SendType == "0" || GlobalVar.SendType == "2")
-                                        {
-                                            string requestNo = string.Empty;
-                                            //新的发送方式
-                                            if (sendMessage.SendMessageByJxt(message, phone, out requestNo))
-                                            {
-                                                bllDataOfSqlServer.Eshop5InsertNewGift_Overdate(card_id, giftcert_no, "T", dt.Rows[i]["gift_money"].ToString());
-                                                bllDataOfSqlServer.InsertLog(message + Ended, phone, "会员礼券还有N天到期", dt.Rows[i]["vip_name"].ToString(), card_id);
-                                            }
-                                            else { ErrorLog.WriteErrorLog("发送【会员礼券还有N天到期，自动发送短信提醒】短信给运营商时报错：" + requestNo); }
-                                        }
-                                    }
-                                    // The Wx record is still written for cards skipped by the
-                                    // check above, and only for gift_kind "0".
-                                    if (GlobalVar.SendType == "1" || GlobalVar.SendType == "2")
-                                    {
-                                        if (gift_kind == "0")
-                                        {
-                                            bllDataOfSqlServer.Eshop5InsertNewGift_OverdateWX(card_id, giftcert_no, "T", dt.Rows[i]["gift_money"].ToString());
-                                        }
-                                    }
+                                    message = message.Replace("#giftcert_no", dt.Rows[i]["giftcert_no"].ToString());
                                 }
-                                catch (Exception ex)
+                                if (message.Contains("#gift_money"))
                                 {
-                                    ErrorLog.WriteErrorLog("发送【会员礼券还有N天到期，自动发送短信提醒】短信给运营商时报错：" + ex.ToString());
+                                    message = message.Replace("#gift_money", dt.Rows[i]["gift_money"].ToString());
+                                }
+                                if (message.Contains("#gift_begin_date"))
+                                {
+                                    // A DBNull date becomes an empty string instead of throwing.
+                                    message = message.Replace("#gift_begin_date", dt.Rows[i]["begin_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dt.Rows[i]["begin_date"]).ToString("yyyy-MM-dd"));
+                                }
+                                if (message.Contains("#gift_end_date"))
+                                {
+                                    message = message.Replace("#gift_end_date", dt.Rows[i]["end_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dt.Rows[i]["end_date"]).ToString("yyyy-MM-dd"));
+                                }
+                                if (message.Contains("#gift_type"))
+                                {
+                                    message = message.Replace("#gift_type", dt.Rows[i]["cert_type"].ToString());
+                                }
+                                if (message.Contains("#gift_memo"))
+                                {
+                                    message = message.Replace("#gift_memo", dt.Rows[i]["gift_memo"].ToString());
+                                }
+
+
+                                // True means no expiry notice is recorded yet for this card and
+                                // certificate.
+                                if (bllDataOfSqlServer.GetVipGift_Overdate(card_id, giftcert_no))
+                                {
+                                    try
+                                    {
+                                        //并且不属于只发送微信提醒的会员
+                                        if (!(GlobalVar.OnlySendWx && GlobalVar.SendType == "2" && bllDataOfSqlServer.IsOpenID(card_id)))
+                                        {
+                                            if (GlobalVar.SendType == "0" || GlobalVar.SendType == "2")
+                                            {
+                                                string requestNo = string.Empty;
+                                                //新的发送方式
+                                                if (sendMessage.SendMessageByJxt(message, phone, out requestNo))
+                                                {
+                                                    bllDataOfSqlServer.Eshop5InsertNewGift_Overdate(card_id, giftcert_no, "T", dt.Rows[i]["gift_money"].ToString());
+                                                    bllDataOfSqlServer.InsertLog(message + Ended, phone, "会员礼券还有N天到期", dt.Rows[i]["vip_name"].ToString(), card_id);
+                                                }
+                                                else { ErrorLog.WriteErrorLog("发送【会员礼券还有N天到期，自动发送短信提醒】短信给运营商时报错：" + requestNo); }
+                                            }
+                                        }
+                                        // The Wx record is still written for cards skipped by the
+                                        // check above, and only for gift_kind "0".
+                                        if (GlobalVar.SendType == "1" || GlobalVar.SendType == "2")
+                                        {
+                                            if (gift_kind == "0")
+                                            {
+                                                bllDataOfSqlServer.Eshop5InsertNewGift_OverdateWX(card_id, giftcert_no, "T", dt.Rows[i]["gift_money"].ToString());
+                                            }
+                                        }
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        ErrorLog.WriteErrorLog("发送【会员礼券还有N天到期，自动发送短信提醒】短信给运营商时报错：" + ex.ToString());
+                                    }
                                 }
                             }
                         }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.WriteErrorLog("发送【会员礼券还有N天到期，自动发送短信提醒】短信报错：" + ex.ToString());
             }
         }
         /// <summary>

@@ -34,15 +34,14 @@ namespace EVMETOR.AutoMess.Products
             // Only row 0 of the auto-send settings is ever read, here and in every notice method.
             // An empty result throws here and the instance is never built.
             dt1 = this.bllDataOfSqlServer.GetMessageInfoAuto();
-            // The setting holds "start/end" times. A value with no '/' leaves timestr with one
-            // element, and timestr[1] throws IndexOutOfRangeException.
+            // The setting holds "start/end" times. A value with no '/' has no end.
             string[] timestr = dt1.Rows[0]["saleSMS_sendTitem"].ToString().Split('/');
             string start = timestr[0];
-            string end = timestr[1];
+            string end = timestr.Length > 1 ? timestr[1] : string.Empty;
 
             // When either half is blank the window widens to the whole current day, 00:00:00 to
             // 23:59:59.
-            if (string.IsNullOrEmpty(timestr[0]) || string.IsNullOrEmpty(timestr[1]))
+            if (string.IsNullOrEmpty(start) || string.IsNullOrEmpty(end))
             {
                 // The format "yyy" gives the year with at least three digits, so a four-digit year
                 // prints in full, for example "2024-05-01 00:00:00".
@@ -69,8 +68,8 @@ namespace EVMETOR.AutoMess.Products
 
         /// <summary>
         /// Runs the waiting queue and then every notice kind in turn through one multicast delegate, in the order the methods
-        /// are added. The coupon-expiry, coupon-issue and points-redemption methods have no outer
-        /// catch, so an exception from one of them stops every method added after it.
+        /// are added. Each method catches and logs its own exceptions, so one failing kind does not
+        /// stop the methods added after it.
         /// </summary>
         public void StartSendMessage()
         {
@@ -679,55 +678,62 @@ namespace EVMETOR.AutoMess.Products
 
         protected virtual void SendMessageOfMemberUseIntegral()
         {
-            var dt = new DataTable();
-            string vip_giv3 = dt1.Rows[0]["vip_giv3"].ToString();
-            string[] vipm = vip_giv3.Split('/');
-            if (vipm[0].ToString().Equals("1") && GlobalVar.SendType != "1")
+            try
             {
-                //获取兑换礼券的相关的数据
-                dt = bllDataOfSqlServer.GetVipGift();
-
-                for (int i = 0; i < dt.Rows.Count; i++)
+                var dt = new DataTable();
+                string vip_giv3 = dt1.Rows[0]["vip_giv3"].ToString();
+                string[] vipm = vip_giv3.Split('/');
+                if (vipm[0].ToString().Equals("1") && GlobalVar.SendType != "1")
                 {
-                    //获取手机号码
-                    var mobile = dt.Rows[i]["mobile"].ToString();
-                    //获取卡号
-                    var cardid = dt.Rows[i]["card_id"].ToString();
+                    //获取兑换礼券的相关的数据
+                    dt = bllDataOfSqlServer.GetVipGift();
 
-                    if (mobile.Trim() != "")
-                    {                      
-                        //获取本次消费使用的积分数量
-                        decimal dg = 0;
-                        // A non-numeric giv_acc_num becomes 0 points in the text rather than
-                        // skipping the row.
-                        Decimal.TryParse(dt.Rows[i]["giv_acc_num"].ToString(), out dg);
+                    for (int i = 0; i < dt.Rows.Count; i++)
+                    {
+                        //获取手机号码
+                        var mobile = dt.Rows[i]["mobile"].ToString();
+                        //获取卡号
+                        var cardid = dt.Rows[i]["card_id"].ToString();
 
-                        //绑定短信文本模板
-                        var messcontent = bllDataOfSqlServer.SetParamtes(vipm[1].ToString(), mobile, "", cardid, dg);
-                        try
-                        {
-                            string msg = string.Empty;
-                            // 向联建通发送短信的地址
-                            bool isSended = sendMessage.SendMessageByJxt(messcontent, mobile,out msg);
-                            // 发送短信成功后数据更新~
-                            if (isSended)
+                        if (mobile.Trim() != "")
+                        {                      
+                            //获取本次消费使用的积分数量
+                            decimal dg = 0;
+                            // A non-numeric giv_acc_num becomes 0 points in the text rather than
+                            // skipping the row.
+                            Decimal.TryParse(dt.Rows[i]["giv_acc_num"].ToString(), out dg);
+
+                            //绑定短信文本模板
+                            var messcontent = bllDataOfSqlServer.SetParamtes(vipm[1].ToString(), mobile, "", cardid, dg);
+                            try
                             {
-                                //更新兑换的积分记录为已发送
-                                bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
-                                //插入到日志表
-                                bllDataOfSqlServer.InsertLog((messcontent + Ended).ToString(), mobile, "积分兑换" + "自动发送", dt.Rows[i]["vip_name"].ToString());
-                            }
-                            else
+                                string msg = string.Empty;
+                                // 向联建通发送短信的地址
+                                bool isSended = sendMessage.SendMessageByJxt(messcontent, mobile,out msg);
+                                // 发送短信成功后数据更新~
+                                if (isSended)
+                                {
+                                    //更新兑换的积分记录为已发送
+                                    bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
+                                    //插入到日志表
+                                    bllDataOfSqlServer.InsertLog((messcontent + Ended).ToString(), mobile, "积分兑换" + "自动发送", dt.Rows[i]["vip_name"].ToString());
+                                }
+                                else
+                                {
+                                    EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("发送冲减积分通知错误：" + msg);
+                                }
+                           }
+                            catch(Exception ex)
                             {
-                                EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("发送冲减积分通知错误：" + msg);
+                                EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("冲减积分通知错误：" + ex.ToString());
                             }
-                       }
-                        catch(Exception ex)
-                        {
-                            EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("冲减积分通知错误：" + ex.ToString());
                         }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.WriteErrorLog("发送【积分兑换】短信报错：" + ex.ToString());
             }
         }
 
@@ -915,192 +921,204 @@ namespace EVMETOR.AutoMess.Products
         //礼券发送提醒
         protected virtual void SendMessageOfSendCoupons()
         {
-            DataTable dt = new DataTable();
-            var gift_grant = dt1.Rows[0]["gift_grant"].ToString();
-            var zwc = gift_grant.Split('/');
-            if (zwc[0].Equals("1"))
+            try
             {
-                dt = bllDataOfSqlServer.GetGiftBrantDataList();
-                if (dt != null)
+                DataTable dt = new DataTable();
+                var gift_grant = dt1.Rows[0]["gift_grant"].ToString();
+                var zwc = gift_grant.Split('/');
+                if (zwc[0].Equals("1"))
                 {
-                    foreach (DataRow dr in dt.Rows)
+                    dt = bllDataOfSqlServer.GetGiftBrantDataList();
+                    if (dt != null)
                     {
-                        var mobile = dr["mobile"].ToString();
-                        var cardId = dr["card_id"].ToString();
-                        var giftNo = dr["giftcert_no"].ToString();
-                        // The template is bound before the already-sent check, and coupon
-                        // placeholders are filled from the row afterwards.
-                        var giftContent = bllDataOfSqlServer.SetParamtes(zwc[1].ToString(), mobile, "", cardId);
-                        var giftKind = dr["gift_kind"].ToString();
-                        // 判断该礼卷是否已经发送过短信了,如果没有发送过则继续执行
-                        if (bllDataOfSqlServer.GetGiftGrantFromMess(cardId, giftNo))
+                        foreach (DataRow dr in dt.Rows)
                         {
-                            if (giftContent.Contains("#giftcert_no"))
+                            var mobile = dr["mobile"].ToString();
+                            var cardId = dr["card_id"].ToString();
+                            var giftNo = dr["giftcert_no"].ToString();
+                            // The template is bound before the already-sent check, and coupon
+                            // placeholders are filled from the row afterwards.
+                            var giftContent = bllDataOfSqlServer.SetParamtes(zwc[1].ToString(), mobile, "", cardId);
+                            var giftKind = dr["gift_kind"].ToString();
+                            // 判断该礼卷是否已经发送过短信了,如果没有发送过则继续执行
+                            if (bllDataOfSqlServer.GetGiftGrantFromMess(cardId, giftNo))
                             {
-                                giftContent = giftContent.Replace("#giftcert_no", dr["giftcert_no"].ToString());
-                            }
-                            if (giftContent.Contains("#gift_money"))
-                            {
-                                giftContent = giftContent.Replace("#gift_money", dr["gift_money"].ToString());
-                            }
-                            if (giftContent.Contains("#gift_begin_date"))
-                            {
-                                // A DBNull begin_date here makes Convert.ToDateTime return
-                                // DateTime.MinValue and prints 0001-01-01, unlike the expiry
-                                // notice, which substitutes "".
-                                giftContent = giftContent.Replace("#gift_begin_date", Convert.ToDateTime(dr["begin_date"]).ToString("yyyy-MM-dd"));
-                            }
-                            if (giftContent.Contains("#gift_end_date"))
-                            {
-                                giftContent = giftContent.Replace("#gift_end_date", Convert.ToDateTime(dr["end_date"]).ToString("yyyy-MM-dd"));
-                            }
-
-                            try
-                            {
-                                if (GlobalVar.SendType == "0" || GlobalVar.SendType == "2")
+                                if (giftContent.Contains("#giftcert_no"))
                                 {
-                                    string msg = string.Empty;
-                                    // 向联建通发送短信的地址
-                                    bool isSended = sendMessage.SendMessageByJxt(giftContent, mobile,out msg);
-                                    // 发送短信成功后数据更新~
-                                    if (isSended)
-                                    {
-                                        //插入发送成功后的数据
-                                        bllDataOfSqlServer.Eshop5InsertNewGiftGrant(cardId, dr["giftcert_no"].ToString(), dr["gift_money"].ToString());
-                                        bllDataOfSqlServer.InsertLog(giftContent + Ended, mobile, "赠送礼券后" + "自动发送", dr["vip_name"].ToString(), cardId);
-                                    }
-                                    else
-                                    {
-                                        EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("发送【礼券发送提醒】短信给运营商时报错：" + msg);
-                                    }
+                                    giftContent = giftContent.Replace("#giftcert_no", dr["giftcert_no"].ToString());
                                 }
-                                if (GlobalVar.SendType == "1" || GlobalVar.SendType == "2")
+                                if (giftContent.Contains("#gift_money"))
                                 {
-                                    // Only coupons of kind "0" get an account-channel record.
-                                    if (giftKind == "0")
-                                    {
-                                        bllDataOfSqlServer.Eshop5InsertNewGiftGrantWX(cardId, dr["giftcert_no"].ToString(), dr["gift_money"].ToString());
-                                    }
-
+                                    giftContent = giftContent.Replace("#gift_money", dr["gift_money"].ToString());
                                 }
-                            }
-                            catch (Exception ex)
-                            {
-                                EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("发送【礼券发送提醒】短信给运营商时报错" + ex.ToString());
-                            }
-                        }
-                    }
-                }
-            }
-        }
+                                if (giftContent.Contains("#gift_begin_date"))
+                                {
+                                    // A DBNull date becomes "", as in the expiry notice.
+                                    giftContent = giftContent.Replace("#gift_begin_date", dr["begin_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dr["begin_date"]).ToString("yyyy-MM-dd"));
+                                }
+                                if (giftContent.Contains("#gift_end_date"))
+                                {
+                                    giftContent = giftContent.Replace("#gift_end_date", dr["end_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dr["end_date"]).ToString("yyyy-MM-dd"));
+                                }
 
-        //礼券快到期提醒
-        protected virtual void SendMessageOfGiftOverdate()
-        {
-            var dt = new DataTable();
-            //获取礼券过期的配置信息
-            var overGift = dt1.Rows[0]["gift_overdate"].ToString();
-            //对配置信息进行分装处理
-            var zwc = overGift.Split('/');
-            //如果第一个参数为1则执行以下代码
-            if (zwc[0].ToString().Equals("1"))
-            {
-                //取得开始时间
-                DateTime dtStart = saveStartSendTiem;
-                //取得结束时间
-                DateTime dtEnd = saveEndSendTiem;
-
-                DateTime dt3 = DateTime.Now;
-                //如果好发开始时间小于当前时间且结束时间大于当前时间则执行发送操作
-                if (DateTime.Compare(dtStart, dt3) < 0 && DateTime.Compare(dtEnd, dt3) > 0)
-                {
-                    dt = bllDataOfSqlServer.GetObjpoAllList13(Convert.ToInt32(zwc[1]));
-                    for (int i = 0; i <= dt.Rows.Count - 1; i++)
-                    {
-
-                        //会员手机号
-                        string mobile = dt.Rows[i]["mobile"].ToString();
-                        string cardid = dt.Rows[i]["card_id"].ToString();
-                        string giftcert_no = dt.Rows[i]["giftcert_no"].ToString();
-                        string giftKind = dt.Rows[i]["gift_kind"].ToString();
-
-                        //如果接收短信的手机号码不为空则执行以下代码
-                        if (mobile.Trim() != "")
-                        {
-                            var messcontent = bllDataOfSqlServer.SetParamtes(zwc[2].ToString(), mobile, "", cardid);
-
-                            if (messcontent.Contains("#giftcert_no"))
-                            {
-                                messcontent = messcontent.Replace("#giftcert_no", dt.Rows[i]["giftcert_no"].ToString());
-                            }
-                            if (messcontent.Contains("#gift_money"))
-                            {
-                                messcontent = messcontent.Replace("#gift_money", dt.Rows[i]["gift_money"].ToString());
-                            }
-                            if (messcontent.Contains("#gift_begin_date"))
-                            {
-                                messcontent = messcontent.Replace("#gift_begin_date", dt.Rows[i]["begin_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dt.Rows[i]["begin_date"]).ToString("yyyy-MM-dd"));
-                            }
-                            if (messcontent.Contains("#gift_end_date"))
-                            {
-                                messcontent = messcontent.Replace("#gift_end_date", dt.Rows[i]["end_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dt.Rows[i]["end_date"]).ToString("yyyy-MM-dd"));
-                            }
-                            if (messcontent.Contains("#gift_type"))
-                            {
-                                messcontent = messcontent.Replace("#gift_type", dt.Rows[i]["cert_type"].ToString());
-                            }
-                            if (messcontent.Contains("#gift_memo"))
-                            {
-                                messcontent = messcontent.Replace("#gift_memo", dt.Rows[i]["gift_memo"].ToString());
-                            }
-                            //如果这个订单号没有发送过短信则执行以下发送操作
-                            if (bllDataOfSqlServer.GetVipGift_Overdate(cardid, giftcert_no))
-                            {
                                 try
                                 {
-                                    // The SMS is skipped only when all three hold: the OnlySendWx
-                                    // flag is set, the mode is "2", and the card has an
-                                    // account-channel id. Those members get the account-channel
-                                    // record alone.
-                                    if (!GlobalVar.OnlySendWx || !(GlobalVar.SendType == "2") || !bllDataOfSqlServer.IsOpenID(cardid))
+                                    if (GlobalVar.SendType == "0" || GlobalVar.SendType == "2")
                                     {
-                                        if (GlobalVar.SendType == "0" || GlobalVar.SendType == "2")
+                                        string msg = string.Empty;
+                                        // 向联建通发送短信的地址
+                                        bool isSended = sendMessage.SendMessageByJxt(giftContent, mobile,out msg);
+                                        // 发送短信成功后数据更新~
+                                        if (isSended)
                                         {
-                                            string msg = string.Empty;
-                                            //向联建通发送短信
-                                            bool isSended = sendMessage.SendMessageByJxt(messcontent, mobile,out msg);
-                                            //发送成功后的操作
-                                            if (isSended)
-                                            {
-                                                //使用插入代码插入发送成功后的信息
-                                                bllDataOfSqlServer.Eshop5InsertNewGift_Overdate(cardid, giftcert_no, "T",dt.Rows[i]["gift_money"].ToString());
-                                                //插入到日志表
-                                                bllDataOfSqlServer.InsertLog((messcontent + Ended).ToString(), mobile, "会员礼券还有N天到期", dt.Rows[i]["vip_name"].ToString(), cardid);
-                                            }
-                                            else
-                                            {
-                                                EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("发送【会员礼券还有N天到期，自动发送短信提醒】短信给运营商时报错：" + msg);
-                                            }
+                                            //插入发送成功后的数据
+                                            bllDataOfSqlServer.Eshop5InsertNewGiftGrant(cardId, dr["giftcert_no"].ToString(), dr["gift_money"].ToString());
+                                            bllDataOfSqlServer.InsertLog(giftContent + Ended, mobile, "赠送礼券后" + "自动发送", dr["vip_name"].ToString(), cardId);
+                                        }
+                                        else
+                                        {
+                                            EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("发送【礼券发送提醒】短信给运营商时报错：" + msg);
                                         }
                                     }
                                     if (GlobalVar.SendType == "1" || GlobalVar.SendType == "2")
                                     {
+                                        // Only coupons of kind "0" get an account-channel record.
                                         if (giftKind == "0")
                                         {
-                                            //使用插入代码插入发送成功后的信息
-                                            bllDataOfSqlServer.Eshop5InsertNewGift_OverdateWX(cardid, giftcert_no, "T", dt.Rows[i]["gift_money"].ToString());
+                                            bllDataOfSqlServer.Eshop5InsertNewGiftGrantWX(cardId, dr["giftcert_no"].ToString(), dr["gift_money"].ToString());
                                         }
 
                                     }
                                 }
                                 catch (Exception ex)
                                 {
-                                    EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("发送【会员礼券还有N天到期，自动发送短信提醒】短信给运营商时报错：" + ex.ToString());
+                                    EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("发送【礼券发送提醒】短信给运营商时报错" + ex.ToString());
                                 }
                             }
                         }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.WriteErrorLog("发送【礼券发送提醒】短信报错：" + ex.ToString());
+            }
+        }
+
+        //礼券快到期提醒
+        protected virtual void SendMessageOfGiftOverdate()
+        {
+            try
+            {
+                var dt = new DataTable();
+                //获取礼券过期的配置信息
+                var overGift = dt1.Rows[0]["gift_overdate"].ToString();
+                //对配置信息进行分装处理
+                var zwc = overGift.Split('/');
+                //如果第一个参数为1则执行以下代码
+                if (zwc[0].ToString().Equals("1"))
+                {
+                    //取得开始时间
+                    DateTime dtStart = saveStartSendTiem;
+                    //取得结束时间
+                    DateTime dtEnd = saveEndSendTiem;
+
+                    DateTime dt3 = DateTime.Now;
+                    //如果好发开始时间小于当前时间且结束时间大于当前时间则执行发送操作
+                    if (DateTime.Compare(dtStart, dt3) < 0 && DateTime.Compare(dtEnd, dt3) > 0)
+                    {
+                        dt = bllDataOfSqlServer.GetObjpoAllList13(Convert.ToInt32(zwc[1]));
+                        for (int i = 0; i <= dt.Rows.Count - 1; i++)
+                        {
+
+                            //会员手机号
+                            string mobile = dt.Rows[i]["mobile"].ToString();
+                            string cardid = dt.Rows[i]["card_id"].ToString();
+                            string giftcert_no = dt.Rows[i]["giftcert_no"].ToString();
+                            string giftKind = dt.Rows[i]["gift_kind"].ToString();
+
+                            //如果接收短信的手机号码不为空则执行以下代码
+                            if (mobile.Trim() != "")
+                            {
+                                var messcontent = bllDataOfSqlServer.SetParamtes(zwc[2].ToString(), mobile, "", cardid);
+
+                                if (messcontent.Contains("#giftcert_no"))
+                                {
+                                    messcontent = messcontent.Replace("#giftcert_no", dt.Rows[i]["giftcert_no"].ToString());
+                                }
+                                if (messcontent.Contains("#gift_money"))
+                                {
+                                    messcontent = messcontent.Replace("#gift_money", dt.Rows[i]["gift_money"].ToString());
+                                }
+                                if (messcontent.Contains("#gift_begin_date"))
+                                {
+                                    messcontent = messcontent.Replace("#gift_begin_date", dt.Rows[i]["begin_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dt.Rows[i]["begin_date"]).ToString("yyyy-MM-dd"));
+                                }
+                                if (messcontent.Contains("#gift_end_date"))
+                                {
+                                    messcontent = messcontent.Replace("#gift_end_date", dt.Rows[i]["end_date"].GetType() == typeof(DBNull) ? "" : Convert.ToDateTime(dt.Rows[i]["end_date"]).ToString("yyyy-MM-dd"));
+                                }
+                                if (messcontent.Contains("#gift_type"))
+                                {
+                                    messcontent = messcontent.Replace("#gift_type", dt.Rows[i]["cert_type"].ToString());
+                                }
+                                if (messcontent.Contains("#gift_memo"))
+                                {
+                                    messcontent = messcontent.Replace("#gift_memo", dt.Rows[i]["gift_memo"].ToString());
+                                }
+                                //如果这个订单号没有发送过短信则执行以下发送操作
+                                if (bllDataOfSqlServer.GetVipGift_Overdate(cardid, giftcert_no))
+                                {
+                                    try
+                                    {
+                                        // The SMS is skipped only when all three hold: the OnlySendWx
+                                        // flag is set, the mode is "2", and the card has an
+                                        // account-channel id. Those members get the account-channel
+                                        // record alone.
+                                        if (!GlobalVar.OnlySendWx || !(GlobalVar.SendType == "2") || !bllDataOfSqlServer.IsOpenID(cardid))
+                                        {
+                                            if (GlobalVar.SendType == "0" || GlobalVar.SendType == "2")
+                                            {
+                                                string msg = string.Empty;
+                                                //向联建通发送短信
+                                                bool isSended = sendMessage.SendMessageByJxt(messcontent, mobile,out msg);
+                                                //发送成功后的操作
+                                                if (isSended)
+                                                {
+                                                    //使用插入代码插入发送成功后的信息
+                                                    bllDataOfSqlServer.Eshop5InsertNewGift_Overdate(cardid, giftcert_no, "T",dt.Rows[i]["gift_money"].ToString());
+                                                    //插入到日志表
+                                                    bllDataOfSqlServer.InsertLog((messcontent + Ended).ToString(), mobile, "会员礼券还有N天到期", dt.Rows[i]["vip_name"].ToString(), cardid);
+                                                }
+                                                else
+                                                {
+                                                    EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("发送【会员礼券还有N天到期，自动发送短信提醒】短信给运营商时报错：" + msg);
+                                                }
+                                            }
+                                        }
+                                        if (GlobalVar.SendType == "1" || GlobalVar.SendType == "2")
+                                        {
+                                            if (giftKind == "0")
+                                            {
+                                                //使用插入代码插入发送成功后的信息
+                                                bllDataOfSqlServer.Eshop5InsertNewGift_OverdateWX(cardid, giftcert_no, "T", dt.Rows[i]["gift_money"].ToString());
+                                            }
+
+                                        }
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        EVMETOR.AutoMess.Comm.ErrorLog.WriteErrorLog("发送【会员礼券还有N天到期，自动发送短信提醒】短信给运营商时报错：" + ex.ToString());
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.WriteErrorLog("发送【会员礼券还有N天到期，自动发送短信提醒】短信报错：" + ex.ToString());
             }
         }
         #endregion

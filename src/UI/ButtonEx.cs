@@ -73,11 +73,10 @@ namespace EVMETOR.AutoMess.UI
         public Color BaseColor
         {
             get { return _baseColor; }
-            // Only stores the value and repaints. BackColor keeps whatever the constructor
-            // assigned, so a later BaseColor does not change how the button looks.
             set
             {
                 _baseColor = value;
+                this.BackColor = value;
                 this.Invalidate();
             }
         }
@@ -94,6 +93,7 @@ namespace EVMETOR.AutoMess.UI
             set
             {
                 _baseForeColor = value;
+                this.ForeColor = value;
                 this.Invalidate();
             }
         }
@@ -110,6 +110,7 @@ namespace EVMETOR.AutoMess.UI
             set
             {
                 _baseFont = value;
+                this.Font = value;
                 this.Invalidate();
             }
         }
@@ -126,6 +127,7 @@ namespace EVMETOR.AutoMess.UI
             set
             {
                 _baseFlat = value;
+                this.FlatStyle = value;
                 this.Invalidate();
             }
         }

@@ -94,6 +94,26 @@ namespace EVMETOR.AutoMess.Tests
             Assert.Equal(6, s.Sent().Count);
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void BadSettingsAndNullCouponDatesStopNoOtherNotice(bool baseNew)
+        {
+            var p = Database("notice_faults" + baseNew);
+            s.SetMess("saleSMS_sendTitem", "");
+            s.SetMess("gift_overdate", "1/x/到期");
+            s.SetMess("vip_giv3", "1");
+            s.SetMess("gift_grant", "1/礼券#giftcert_no自#gift_begin_date起");
+            s.SetMess("vip_new", "1/欢迎#cust");
+            Flow("G", "G001", 0, 100);
+            Flow("N", "N001", 0);
+            s.Exec("INSERT INTO t_gift_cert (giftcert_no, card_id, gift_money, cert_type, gift_kind, oper_date) VALUES ('G02', 'V001', 50, '现金券', '0', @d)", "@d", DateTime.Now);
+
+            if (baseNew) new BaseNew(p).StartSendMessage(); else new eWeight5().StartSendMessage();
+
+            Assert.Equal(new[] { Mobile + ":礼券G02自起", Mobile + ":欢迎张三" }, s.Sent());
+        }
+
         [Fact]
         public void BasePassSendsBonusPointsAndRechargeOnce()
         {

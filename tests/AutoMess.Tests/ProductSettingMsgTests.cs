@@ -77,13 +77,33 @@ namespace EVMETOR.AutoMess.Tests
             ((RadioButton)Field(f, "radioiis")).Checked = true;
             ((TextBox)Field(f, "textinstallurl")).Text = dir;
             Assert.Equal(new[] { "数据库连接成功" }, Click(f, "btnTest_Click"));
+            // An existing service of that database (named from the Web.config's database) is reconfigured: uninstalled.
+            // The form joins BaseDirectory and the file name, which the test runner gives without a trailing slash.
+            string exe = AppDomain.CurrentDomain.BaseDirectory + "WxMessageSend.exe";
+            if (!File.Exists(exe)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WxMessageSend.exe"), exe, true);
+            ServiceHelper.ConfigService("eShop5-" + db, db, exe, new[] { "", "x" }, true);
             Assert.Empty(Click(f, "btnSave_Click"));
+            Assert.False(ServiceHelper.IsServiceExisted("eShop5-" + db));
             var p = FormMain.GetProductDataList().Single();
             Assert.Equal(new[] { db, "127.0.0.1", "automess" }, new[] { p.DBName, p.ExampleName, p.Password });
         }
 
         [Fact]
-        public void SaveRefusesEmptyFieldFailedConnectionOtherProductAndDuplicate()
+        public void TestRefusesInstallDirectoryWithoutReadableConnectionString()
+        {
+            var f = new ProductSettingMsg(null);
+            ((RadioButton)Field(f, "radioiis")).Checked = true;
+            ((TextBox)Field(f, "textinstallurl")).Text = dir;
+            var refused = new[] { "请选择正确的路径，并确认所选路径对应系统能正常运行！" };
+            File.WriteAllText(Path.Combine(dir, "Web.config"), "<configuration></configuration>");
+            Assert.Equal(refused, Click(f, "btnTest_Click"));
+            File.WriteAllText(Path.Combine(dir, "Web.config"),
+                "<configuration><connectionStrings><add name=\"eShop\" connectionString=\"Data Source=127.0.0.1;Database=ewp3\" /></connectionStrings></configuration>");
+            Assert.Equal(refused, Click(f, "btnTest_Click"));
+        }
+
+        [Fact]
+        public void SaveRefusesEmptyFieldFailedConnectionOtherProductAndDuplicateButNotTheEditedEntry()
         {
             s.CreateDatabase("wtp3other", "eWeight5");
             s.CreateDatabase("ewp3dup");
@@ -94,6 +114,9 @@ namespace EVMETOR.AutoMess.Tests
             Assert.Empty(Click(Filled("ewp3dup"), "btnSave_Click"));
             Assert.Equal(new[] { "该产品数据库已存在" }, Click(Filled("ewp3dup"), "btnSave_Click"));
             Assert.Single(FormMain.GetProductDataList());
+            var edit = new ProductSettingMsg(FormMain.GetProductDataList().Single());
+            Assert.Empty(Click(edit, "btnSave_Click"));
+            Assert.Equal(DialogResult.OK, edit.DialogResult);
         }
 
         /// <summary>

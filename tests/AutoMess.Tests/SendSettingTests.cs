@@ -67,6 +67,14 @@ namespace EVMETOR.AutoMess.Tests
         }
 
         [Fact]
+        public void ButtonExBasePropertiesRestyleTheButton()
+        {
+            var font = new System.Drawing.Font("微软雅黑", 12f);
+            var b = new UI.ButtonEx { BaseColor = System.Drawing.Color.Red, BaseForeColor = System.Drawing.Color.Black, BaseFont = font, BaseFlat = FlatStyle.Popup };
+            Assert.Equal(new object[] { System.Drawing.Color.Red, System.Drawing.Color.Black, font, FlatStyle.Popup }, new object[] { b.BackColor, b.ForeColor, b.Font, b.FlatStyle });
+        }
+
+        [Fact]
         public void TextChosenInThePickerReachesItsTemplateBox()
         {
             s.CreateDatabase("ew_set_pick");
