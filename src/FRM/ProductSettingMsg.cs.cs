@@ -164,7 +164,7 @@ namespace EVMETOR.AutoMess.FRM
                     return;
                 }
 
-                if (bllDataOfSqlServer.TestConnection(this.textExampleName.Text.Trim() + (string.IsNullOrEmpty(this.textDBPort.Text.Trim()) ? "" : "," + this.textDBPort.Text.Trim()), this.textDbName.Text.Trim(),
+                if (bllDataOfSqlServer.TestConnection(this.ServerAndPort, this.textDbName.Text.Trim(),
                      this.textAccount.Text.Trim(), this.textPassword.Text.Trim()))
                 {
                     MessageBox.Show("数据库连接成功");
@@ -266,6 +266,14 @@ namespace EVMETOR.AutoMess.FRM
                 this.textExampleName.Select();
                 MessageBox.Show("数据库连接失败，请检查产品安装路径是否选择正确！");
             }
+        }
+
+        /// <summary>
+        /// 服务器IP，有端口时写作“服务器,端口”
+        /// </summary>
+        private string ServerAndPort
+        {
+            get { return this.textExampleName.Text.Trim() + (string.IsNullOrEmpty(this.textDBPort.Text.Trim()) ? "" : "," + this.textDBPort.Text.Trim()); }
         }
 
         private void GetCoustName()
@@ -670,7 +678,7 @@ namespace EVMETOR.AutoMess.FRM
                     return;
                 }
 
-                if (!bllDataOfSqlServer.TestConnection(this.textExampleName.Text.Trim() + (string.IsNullOrEmpty(this.textDBPort.Text.Trim()) ? "" : "," + this.textDBPort.Text.Trim()), this.textDbName.Text.Trim(),
+                if (!bllDataOfSqlServer.TestConnection(this.ServerAndPort, this.textDbName.Text.Trim(),
                      this.textAccount.Text.Trim(), this.textPassword.Text.Trim()))
                 {
                     MessageBox.Show("数据库连接失败，请检查数据库是否填写正确");
