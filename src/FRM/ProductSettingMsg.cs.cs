@@ -247,7 +247,7 @@ namespace EVMETOR.AutoMess.FRM
                             database = s.Split('=')[1];
                             break;
                         case "password":
-                            password = s.Split('=')[1];
+                            password = s.Substring(s.IndexOf('=') + 1);
                             break;
                         case "user id":
                             username = s.Split('=')[1];
@@ -776,7 +776,7 @@ namespace EVMETOR.AutoMess.FRM
                                 database = s.Split('=')[1];
                                 break;
                             case "password":
-                                password = s.Split('=')[1];
+                                password = s.Substring(s.IndexOf('=') + 1);
                                 break;
                             case "user id":
                                 username = s.Split('=')[1];
@@ -1052,9 +1052,11 @@ namespace EVMETOR.AutoMess.FRM
         /// <returns></returns>
         private string SelectPath()
         {
-            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-            folderBrowserDialog.ShowDialog();
-            return folderBrowserDialog.SelectedPath;
+            using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
+            {
+                folderBrowserDialog.ShowDialog();
+                return folderBrowserDialog.SelectedPath;
+            }
         }
 
         protected override void Dispose(bool disposing)
