@@ -32,7 +32,7 @@ namespace EVMETOR.AutoMess.BusinessService
                 {
                     continue;
                 }
-                string msg = bllDataOfSqlServer.SetParamtes(message, phone, dr["flow_no"].ToString(), card_id, 0m, dr["flow_id"].ToString());
+                string msg = bllDataOfSqlServer.SetParameters(message, phone, dr["flow_no"].ToString(), card_id, 0m, dr["flow_id"].ToString());
                 string requestNo;
                 if (sendMessage.SendMessageByJxt(msg, phone, out requestNo))
                 {

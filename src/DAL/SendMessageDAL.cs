@@ -289,7 +289,7 @@ namespace EVMETOR.AutoMess.DAL
         /// <summary>
         /// 今天赠送的礼券
         /// </summary>
-        public DataTable GetGiftBrantDataList()
+        public DataTable GetGiftGrantDataList()
         {
             return Query("SELECT " + GiftColumns + "WHERE g.oper_date>=@today", "@today", DateTime.Today);
         }
@@ -479,7 +479,7 @@ namespace EVMETOR.AutoMess.DAL
         /// <summary>
         /// 填写短信模板中的变量：会员、流水（flowNo，储值付款时为 flowId）与传入的积分
         /// </summary>
-        public string SetParamtes(string content, string mobile, string flowNo, string cardId, decimal point = 0, string flowId = "")
+        public string SetParameters(string content, string mobile, string flowNo, string cardId, decimal point = 0, string flowId = "")
         {
             if (string.IsNullOrEmpty(content)) return content;
             Dictionary<string, string> values = new Dictionary<string, string>();

@@ -79,7 +79,7 @@ namespace EVMETOR.AutoMess.FRM
             InitializeComponent();
             settingdata = Prodata;
             InitSelectList(Prodata);
-            GetCoustName();
+            GetCustomerName();
             Init_FromControl(Prodata);
         }
 
@@ -276,7 +276,7 @@ namespace EVMETOR.AutoMess.FRM
             get { return this.textExampleName.Text.Trim() + (string.IsNullOrEmpty(this.textDBPort.Text.Trim()) ? "" : "," + this.textDBPort.Text.Trim()); }
         }
 
-        private void GetCoustName()
+        private void GetCustomerName()
         {
             //查询客户名称
             string productName = Enum.GetName(typeof(EProducts), this.cbProduct.SelectedIndex);
@@ -958,14 +958,14 @@ namespace EVMETOR.AutoMess.FRM
                     break;
 
             }
-            this.GetCoustName();
+            this.GetCustomerName();
         }
         #endregion
 
         #region 窗体操作事件
 
         //关闭窗口
-        private void labColse_Click(object sender, EventArgs e)
+        private void labClose_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -10,10 +10,10 @@ namespace EVMETOR.AutoMess.Interface
         void vip_CheckConsumptionSend(object sender, ElapsedEventArgs e);
         void vip_CardConsumptionSend(object sender, ElapsedEventArgs e);
         void vip_GiftExchangeSend(object sender, ElapsedEventArgs e);
-        void vip_GountConsumptionSend(object sender, ElapsedEventArgs e);
+        void vip_CountConsumptionSend(object sender, ElapsedEventArgs e);
         void vip_DepositSend(object sender, ElapsedEventArgs e);
         void vip_PickGoodsSend(object sender, ElapsedEventArgs e);
-        void vip_RenturnGoodsSend(object sender, ElapsedEventArgs e);
+        void vip_ReturnGoodsSend(object sender, ElapsedEventArgs e);
         void vip_BirthdaySend(object sender, ElapsedEventArgs e);
         void vip_SurplusIntegralSend(object sender, ElapsedEventArgs e);
         void vip_CumulativeIntegralSend(object sender, ElapsedEventArgs e);

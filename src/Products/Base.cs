@@ -10,14 +10,14 @@ namespace EVMETOR.AutoMess.Products
 {
     public class Base
     {
-        private DateTime saveStartSendTiem;
-        private DateTime saveEndSendTiem;
+        private DateTime saveStartSendTime;
+        private DateTime saveEndSendTime;
         private SendMessageDelegate send;
         private DataOfSqlServer bllDataOfSqlServer = new DataOfSqlServer();
         private SendMessage sendMessage = new SendMessage();
         private DataTable dt1 = new DataTable();
         private IShop5SendMessageService shop5SendMessageService = new Shop5SendMessageService();
-        private IBaseSendMessageService sendMesageService = new BaseSendMessageService();
+        private IBaseSendMessageService sendMessageService = new BaseSendMessageService();
 
         private delegate void SendMessageDelegate();
 
@@ -40,12 +40,12 @@ namespace EVMETOR.AutoMess.Products
             }
             // These parse with the current culture, so the stored text must be in a form
             // Convert.ToDateTime accepts here.
-            saveStartSendTiem = Convert.ToDateTime(startText);
-            saveEndSendTiem = Convert.ToDateTime(endText);
+            saveStartSendTime = Convert.ToDateTime(startText);
+            saveEndSendTime = Convert.ToDateTime(endText);
             DateTime today = DateTime.Now;
             //只取时分秒,日期使用当天
-            saveStartSendTiem = new DateTime(today.Year, today.Month, today.Day, saveStartSendTiem.Hour, saveStartSendTiem.Minute, saveStartSendTiem.Second);
-            saveEndSendTiem = new DateTime(today.Year, today.Month, today.Day, saveEndSendTiem.Hour, saveEndSendTiem.Minute, saveEndSendTiem.Second);
+            saveStartSendTime = new DateTime(today.Year, today.Month, today.Day, saveStartSendTime.Hour, saveStartSendTime.Minute, saveStartSendTime.Second);
+            saveEndSendTime = new DateTime(today.Year, today.Month, today.Day, saveEndSendTime.Hour, saveEndSendTime.Minute, saveEndSendTime.Second);
             // Only the first row of the message settings is read; an empty table throws at the
             // next line.
             DataTable messageInfo = new DataTable();
@@ -60,7 +60,7 @@ namespace EVMETOR.AutoMess.Products
         /// <summary>
         /// 当前产品名称
         /// </summary>
-        public string PrdouctName { get; protected set; }
+        public string ProductName { get; protected set; }
         /// <summary>
         /// 当前产品编码
         /// </summary>
@@ -253,7 +253,7 @@ namespace EVMETOR.AutoMess.Products
                                 DataTable dt1 = bllDataOfSqlServer.GetVipStoredAmt(card_id, Convert.ToInt32(strArrAll[1]));
                                 if (dt1.Rows.Count == 0)
                                 {
-                                    string msg = bllDataOfSqlServer.SetParamtes(strArrAll[2].ToString(), phone, "", card_id, 0m, "");
+                                    string msg = bllDataOfSqlServer.SetParameters(strArrAll[2].ToString(), phone, "", card_id, 0m, "");
                                     try
                                     {
                                         // Types "0" and "2" send the SMS. Types "1" and "2" write
@@ -315,7 +315,7 @@ namespace EVMETOR.AutoMess.Products
                 {
 
                     // The window is passed as text in the current culture's DateTime format.
-                    dt = bllDataOfSqlServer.GetObjpoAllListiShop4(Convert.ToDecimal(strArrAll[1]), saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    dt = bllDataOfSqlServer.GetObjpoAllListiShop4(Convert.ToDecimal(strArrAll[1]), saveStartSendTime.ToString(), saveEndSendTime.ToString());
 
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
@@ -324,7 +324,7 @@ namespace EVMETOR.AutoMess.Products
                         {
                             string No = dt.Rows[i]["flow_no"].ToString();//流水号
                             string card_id = dt.Rows[i]["card_id"].ToString();//卡号
-                            string msg = bllDataOfSqlServer.SetParamtes(strArrAll[2].ToString(), phone, No, card_id, 0m, "");
+                            string msg = bllDataOfSqlServer.SetParameters(strArrAll[2].ToString(), phone, No, card_id, 0m, "");
 
                             try
                             {
@@ -396,7 +396,7 @@ namespace EVMETOR.AutoMess.Products
                             string card_id = dt.Rows[i]["card_id"].ToString();
                             if (phone.Trim() != "")
                             {
-                                string msg = bllDataOfSqlServer.SetParamtes(strArrAll2[2].ToString(), phone, "", card_id, 0m, "");
+                                string msg = bllDataOfSqlServer.SetParameters(strArrAll2[2].ToString(), phone, "", card_id, 0m, "");
 
                                 // True means no birthday message is recorded for this card in the
                                 // current year, so one may be sent.
@@ -471,7 +471,7 @@ namespace EVMETOR.AutoMess.Products
                             string card_id = dt.Rows[i]["card_id"].ToString();
                             if (phone.Trim() != "")
                             {
-                                string msg = bllDataOfSqlServer.SetParamtes(strArrAll2[2].ToString(), phone, "", card_id, 0m, "");
+                                string msg = bllDataOfSqlServer.SetParameters(strArrAll2[2].ToString(), phone, "", card_id, 0m, "");
 
                                 // True means no baby-birthday message is recorded for this card in
                                 // the current year.
@@ -543,7 +543,7 @@ namespace EVMETOR.AutoMess.Products
                             DataTable dt1 = bllDataOfSqlServer.GetVipSendScore(card_id, Convert.ToInt32(strArrAll[1]));
                             // The text is built before the duplicate check, so it is built even
                             // for cards that end up skipped.
-                            string msg = bllDataOfSqlServer.SetParamtes(strArrAll[2].ToString(), phone, "", card_id, 0m, "");
+                            string msg = bllDataOfSqlServer.SetParameters(strArrAll[2].ToString(), phone, "", card_id, 0m, "");
                             if (dt1.Rows.Count == 0)
                             {
                                 try
@@ -605,7 +605,7 @@ namespace EVMETOR.AutoMess.Products
                             // The member is told again whenever the value changes to one not yet
                             // recorded.
                             bool success = bllDataOfSqlServer.IsSendRemainderIntegralMessage(card_id, Convert.ToInt32(dt.Rows[i]["RemainderIntegral"]));
-                            string message = bllDataOfSqlServer.SetParamtes(strArrAll[2].ToString(), phone, "", card_id, 0m, "");
+                            string message = bllDataOfSqlServer.SetParameters(strArrAll[2].ToString(), phone, "", card_id, 0m, "");
 
                             if (!success)
                             {
@@ -678,7 +678,7 @@ namespace EVMETOR.AutoMess.Products
                             decimal jifen = 0;
                             // If giv_acc_num does not parse, 0 points are passed into the template.
                             decimal.TryParse(dt.Rows[i]["giv_acc_num"].ToString(), out jifen);
-                            string message = bllDataOfSqlServer.SetParamtes(strArrAll1[1].ToString(), phone, "", card_id, jifen, "");
+                            string message = bllDataOfSqlServer.SetParameters(strArrAll1[1].ToString(), phone, "", card_id, jifen, "");
                             try
                             {
 
@@ -722,7 +722,7 @@ namespace EVMETOR.AutoMess.Products
                 string[] strArrAll = allMos.Split('/');
                 if (strArrAll[0].ToString().Equals("1") && GlobalVar.SendType != "1")
                 {
-                    dt = bllDataOfSqlServer.GetCardPay(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    dt = bllDataOfSqlServer.GetCardPay(saveStartSendTime.ToString(), saveEndSendTime.ToString());
 
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
@@ -734,7 +734,7 @@ namespace EVMETOR.AutoMess.Products
                             string card_id = dt.Rows[i]["card_id"].ToString();//卡号
                             // The flow_id is passed so the template can use values for this one
                             // payment.
-                            string message = bllDataOfSqlServer.SetParamtes(strArrAll[1].ToString(), phone, No, card_id, 0m, flow_id);
+                            string message = bllDataOfSqlServer.SetParameters(strArrAll[1].ToString(), phone, No, card_id, 0m, flow_id);
                             // An empty result from the template step means nothing is sent for
                             // that row.
                             if (!string.IsNullOrEmpty(message))
@@ -781,7 +781,7 @@ namespace EVMETOR.AutoMess.Products
                 string[] strArrAll = allMos.Split('/');
                 if (strArrAll[0].ToString().Equals("1") && GlobalVar.SendType != "1")
                 {
-                    dt = bllDataOfSqlServer.GetCardSave(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    dt = bllDataOfSqlServer.GetCardSave(saveStartSendTime.ToString(), saveEndSendTime.ToString());
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         string phone = dt.Rows[i]["mobile"].ToString();//手机号码
@@ -789,7 +789,7 @@ namespace EVMETOR.AutoMess.Products
                         string No = dt.Rows[i]["flow_no"].ToString();//流水号
                         if (phone.Trim() != "")
                         {
-                            string message = bllDataOfSqlServer.SetParamtes(strArrAll[1].ToString(), phone, No, card_id, 0m, "");//储值时卡余额变动
+                            string message = bllDataOfSqlServer.SetParameters(strArrAll[1].ToString(), phone, No, card_id, 0m, "");//储值时卡余额变动
                             try
                             {
                                 string requestNo = string.Empty;
@@ -839,7 +839,7 @@ namespace EVMETOR.AutoMess.Products
                         // Cards issued outside today's window are skipped, with both bounds
                         // inclusive. A card opened the day before is not picked up by a later
                         // instance.
-                        if (operateTime < saveStartSendTiem || operateTime > saveEndSendTiem)
+                        if (operateTime < saveStartSendTime || operateTime > saveEndSendTime)
                         {
                             continue;
                         }
@@ -850,7 +850,7 @@ namespace EVMETOR.AutoMess.Products
                         if (phone.Trim() != "")
                         {
 
-                            string message = bllDataOfSqlServer.SetParamtes(strArrAll1[1].ToString(), phone, "", card_id, 0m, "");
+                            string message = bllDataOfSqlServer.SetParameters(strArrAll1[1].ToString(), phone, "", card_id, 0m, "");
                             try
                             {
                                 string requestNo = string.Empty;
@@ -893,7 +893,7 @@ namespace EVMETOR.AutoMess.Products
 
                     bool IsError = false;
 
-                    sendMesageService.VipBonusPointsSendMessage(1, message, saveStartSendTiem, saveEndSendTiem, this.Ended, ref IsError);
+                    sendMessageService.VipBonusPointsSendMessage(1, message, saveStartSendTime, saveEndSendTime, this.Ended, ref IsError);
                 }
             }
             catch (Exception ex)
@@ -916,7 +916,7 @@ namespace EVMETOR.AutoMess.Products
                 if (str[0].ToString().Equals("1"))
                 {
 
-                    dt = bllDataOfSqlServer.GetGiftBrantDataList();
+                    dt = bllDataOfSqlServer.GetGiftGrantDataList();
                     // A null table is treated as nothing to send.
                     if (dt != null)
                     {
@@ -926,7 +926,7 @@ namespace EVMETOR.AutoMess.Products
                             phone = dr["mobile"].ToString();
                             card_id = dr["card_id"].ToString();
                             giftcert_no = dr["giftcert_no"].ToString();
-                            message = bllDataOfSqlServer.SetParamtes(str[1].ToString(), phone, "", card_id, 0m, "");
+                            message = bllDataOfSqlServer.SetParameters(str[1].ToString(), phone, "", card_id, 0m, "");
                             gift_kind = dr["gift_kind"].ToString();
                             //检测数据库当中是否已经发送过相同礼券卡号的信息
                             if (bllDataOfSqlServer.GetGiftGrantFromMess(card_id, giftcert_no))
@@ -935,7 +935,7 @@ namespace EVMETOR.AutoMess.Products
                                 if (message.Contains("#giftcert_no"))
                                 {
                                     // Replace swaps every occurrence of the placeholder. These swaps
-                                    // run after SetParamtes has filled in its own fields.
+                                    // run after SetParameters has filled in its own fields.
                                     message = message.Replace("#giftcert_no", dr["giftcert_no"].ToString());
                                 }
                                 if (message.Contains("#gift_money"))
@@ -1005,8 +1005,8 @@ namespace EVMETOR.AutoMess.Products
                 if (strArrAll2[0].ToString().Equals("1"))
                 {
 
-                    DateTime timeNow_Start = saveStartSendTiem;//定时发送开始时间
-                    DateTime timeNow_end = saveEndSendTiem;//定时发送结束时间
+                    DateTime timeNow_Start = saveStartSendTime;//定时发送开始时间
+                    DateTime timeNow_end = saveEndSendTime;//定时发送结束时间
                     DateTime timeNow = DateTime.Now;//现在的时间
 
                     // This uses the constructor's window, with both bounds exclusive, unlike the
@@ -1024,7 +1024,7 @@ namespace EVMETOR.AutoMess.Products
                             string gift_kind = dt.Rows[i]["gift_kind"].ToString();
                             if (phone.Trim() != "")
                             {
-                                string message = bllDataOfSqlServer.SetParamtes(strArrAll2[2].ToString(), phone, "", card_id, 0m, "");
+                                string message = bllDataOfSqlServer.SetParameters(strArrAll2[2].ToString(), phone, "", card_id, 0m, "");
                                 //若有变量信息则替换
                                 if (message.Contains("#giftcert_no"))
                                 {

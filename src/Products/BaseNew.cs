@@ -16,16 +16,16 @@ namespace EVMETOR.AutoMess.Products
     {
         private SendMessingeBLL bllDataOfSqlServer;
         private IShop5SendMessageService shop5SendMessageService;
-        private DateTime saveStartSendTiem;
-        private DateTime saveEndSendTiem;
+        private DateTime saveStartSendTime;
+        private DateTime saveEndSendTime;
         private SendMessageDelegate send;
-        private ProductDataInfo ProdcutModel;
+        private ProductDataInfo ProductModel;
         private SendMessage sendMessage = new SendMessage();
         private DataTable dt1 = new DataTable();
 
         public BaseNew(ProductDataInfo p)
         {
-            this.ProdcutModel = p;
+            this.ProductModel = p;
             this.bllDataOfSqlServer = new SendMessingeBLL(p);
             this.shop5SendMessageService = new Shop5SendMessageNewService(p);
             this.DbLogin = "db_user";
@@ -49,16 +49,16 @@ namespace EVMETOR.AutoMess.Products
                 end = DateTime.Now.ToString("yyy-MM-dd ") + "23:59:59";
             }
 
-            this.saveStartSendTiem = Convert.ToDateTime(start);
-            this.saveEndSendTiem = Convert.ToDateTime(end);
+            this.saveStartSendTime = Convert.ToDateTime(start);
+            this.saveEndSendTime = Convert.ToDateTime(end);
 
             // Only the time of day is kept from the setting, and it is rebuilt on today's date.
             // For example a start of "08:30:00" becomes today at 08:30:00. The window therefore
             // belongs to the day the instance was built, and it goes stale if the instance
             // outlives that day.
             DateTime dt = DateTime.Now;
-            saveStartSendTiem = new DateTime(dt.Year, dt.Month, dt.Day, saveStartSendTiem.Hour, saveStartSendTiem.Minute, saveStartSendTiem.Second);
-            saveEndSendTiem = new DateTime(dt.Year, dt.Month, dt.Day, saveEndSendTiem.Hour, saveEndSendTiem.Minute, saveEndSendTiem.Second);
+            saveStartSendTime = new DateTime(dt.Year, dt.Month, dt.Day, saveStartSendTime.Hour, saveStartSendTime.Minute, saveStartSendTime.Second);
+            saveEndSendTime = new DateTime(dt.Year, dt.Month, dt.Day, saveEndSendTime.Hour, saveEndSendTime.Minute, saveEndSendTime.Second);
             var templatetable = new DataTable();
             templatetable = this.bllDataOfSqlServer.GetMessageInfo();
             // The template's sign-off name is wrapped in 【】 and appended to logged texts. When the
@@ -94,7 +94,7 @@ namespace EVMETOR.AutoMess.Products
             SendMessageOfDecisionMaker();
         }
 
-        public string PrdouctName { get; protected set; }
+        public string ProductName { get; protected set; }
         public string ProductCode { get; protected set; }
         public string ProductGuid { get; protected set; }
         public string ProductRegPath { get; protected set; }
@@ -202,7 +202,7 @@ namespace EVMETOR.AutoMess.Products
                         // product 8 the column is plain and is divided by 100, so 12345 becomes
                         // 123. For other products it is decrypted first and divided by 10000.
                         // Convert.ToInt32 rounds half to even.
-                        if (ProdcutModel.ProductId == 8)
+                        if (ProductModel.ProductId == 8)
                         {
                             // If parsing or decryption yields no number, TryParse leaves z at 0.
                             // The balance then reads as 0 and falls under any positive threshold.
@@ -234,7 +234,7 @@ namespace EVMETOR.AutoMess.Products
                                 if (templatetable.Rows.Count == 0)
                                 {
                                     //绑定短信文本模板
-                                    var messcontent = bllDataOfSqlServer.SetParamtes(vipsavescore[2].ToString(), mobile, "", cardid, 0, "");
+                                    var messcontent = bllDataOfSqlServer.SetParameters(vipsavescore[2].ToString(), mobile, "", cardid, 0, "");
                                     try
                                     {
                                         // Send modes as this file uses them: "0" sends SMS only,
@@ -299,7 +299,7 @@ namespace EVMETOR.AutoMess.Products
                     // The window bounds are passed as strings formatted by DateTime.ToString(),
                     // which uses the current culture. The query side must parse them with the same
                     // culture.
-                    dt = bllDataOfSqlServer.GetObjpoAllListiShop4(Convert.ToDecimal(vipmess[1]), saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    dt = bllDataOfSqlServer.GetObjpoAllListiShop4(Convert.ToDecimal(vipmess[1]), saveStartSendTime.ToString(), saveEndSendTime.ToString());
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         //获取接收发送短信的手机号码
@@ -312,7 +312,7 @@ namespace EVMETOR.AutoMess.Products
                             var cardid = dt.Rows[i]["card_id"].ToString();
 
                             //绑定短信文本模板
-                            var messcontent = bllDataOfSqlServer.SetParamtes(vipmess[2].ToString(), mobile, tran_id, cardid);
+                            var messcontent = bllDataOfSqlServer.SetParameters(vipmess[2].ToString(), mobile, tran_id, cardid);
                             try
                             {
                                 if (GlobalVar.SendType == "0" || GlobalVar.SendType == "2")
@@ -389,7 +389,7 @@ namespace EVMETOR.AutoMess.Products
                             if (mobile.Trim() != "")
                             {
                                 //绑定短信文本模板
-                                var messcontent = bllDataOfSqlServer.SetParamtes(vipmess[2].ToString(), mobile, "", cardid);
+                                var messcontent = bllDataOfSqlServer.SetParameters(vipmess[2].ToString(), mobile, "", cardid);
                                 //判断当前这个会员当年有没有发送过，如果没有才发送短信，如果有则不发送短信
                                 if (bllDataOfSqlServer.GetVipBirthdaySendYear(cardid, Convert.ToString(DateTime.Now.Year).Trim()))
                                 {
@@ -471,7 +471,7 @@ namespace EVMETOR.AutoMess.Products
                             if (mobile.Trim() != "")
                             {
                                 //绑定短信文本模板
-                                var messcontent = bllDataOfSqlServer.SetParamtes(vipmess[2].ToString(), mobile, "", cardid);
+                                var messcontent = bllDataOfSqlServer.SetParameters(vipmess[2].ToString(), mobile, "", cardid);
                                 //判断当前这个会员当年有没有发送过，如果没有才发送短信，如果有则不发送短信
                                 if (bllDataOfSqlServer.GetBabyBirthdaySendYear(cardid, Convert.ToString(DateTime.Now.Year).Trim()))
                                 {
@@ -545,7 +545,7 @@ namespace EVMETOR.AutoMess.Products
                             //当天是否有发送历史，如果没有，则发送短信，有，则不发送短信
                             var templatetable = bllDataOfSqlServer.GetVipSendScore(cardid,Convert.ToInt32(vipsavescore[1]));
                             //绑定发送的信息
-                            var messcontent = bllDataOfSqlServer.SetParamtes(vipsavescore[2].ToString(), mobile, "", cardid, 0, "");
+                            var messcontent = bllDataOfSqlServer.SetParameters(vipsavescore[2].ToString(), mobile, "", cardid, 0, "");
 
                             if (templatetable.Rows.Count == 0)
                             {
@@ -620,7 +620,7 @@ namespace EVMETOR.AutoMess.Products
                             //判断是否推送过这个消息提醒通知到会员端
                             var isSendRemainderIntegralMessage = bllDataOfSqlServer.IsSendRemainderIntegralMessage(cardid, Convert.ToInt32(dt.Rows[i]["RemainderIntegral"]));
                             //绑定短信发送的文案信息
-                            var messcontent = bllDataOfSqlServer.SetParamtes(zwc[2].ToString(), mobile, "", cardid);
+                            var messcontent = bllDataOfSqlServer.SetParameters(zwc[2].ToString(), mobile, "", cardid);
                             //如果在剩余积分的资料存储表中查询不到对应的积分值相符的会员数据，则执行发送操作
                             if (!isSendRemainderIntegralMessage)
                             {
@@ -704,7 +704,7 @@ namespace EVMETOR.AutoMess.Products
                             Decimal.TryParse(dt.Rows[i]["giv_acc_num"].ToString(), out dg);
 
                             //绑定短信文本模板
-                            var messcontent = bllDataOfSqlServer.SetParamtes(vipm[1].ToString(), mobile, "", cardid, dg);
+                            var messcontent = bllDataOfSqlServer.SetParameters(vipm[1].ToString(), mobile, "", cardid, dg);
                             try
                             {
                                 string msg = string.Empty;
@@ -748,7 +748,7 @@ namespace EVMETOR.AutoMess.Products
                 if (vipm[0].ToString().Equals("1") && GlobalVar.SendType != "1")
                 {
                     //获取有权限付款的数据集合
-                    dt = bllDataOfSqlServer.GetCardPay(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    dt = bllDataOfSqlServer.GetCardPay(saveStartSendTime.ToString(), saveEndSendTime.ToString());
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         //手机号码
@@ -762,7 +762,7 @@ namespace EVMETOR.AutoMess.Products
                             var cardid = dt.Rows[i]["card_id"].ToString();
 
                             //绑定短信文本模板
-                            var messcontent = bllDataOfSqlServer.SetParamtes(vipm[1].ToString(), mobile, tranId, cardid, 0, flowId);
+                            var messcontent = bllDataOfSqlServer.SetParameters(vipm[1].ToString(), mobile, tranId, cardid, 0, flowId);
                             // An empty bound template is treated as "nothing to send", and the
                             // flow is left unmarked.
                             if (!string.IsNullOrEmpty(messcontent))
@@ -813,7 +813,7 @@ namespace EVMETOR.AutoMess.Products
                 if (vipm[0].ToString().Equals("1") && GlobalVar.SendType != "1")
                 {
                     //获取储值卡充值提醒的数据集合
-                    dt = bllDataOfSqlServer.GetCardSave(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    dt = bllDataOfSqlServer.GetCardSave(saveStartSendTime.ToString(), saveEndSendTime.ToString());
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         //手机号码
@@ -826,7 +826,7 @@ namespace EVMETOR.AutoMess.Products
                         {
 
                             //绑定短信文本模板
-                            var messcontent = bllDataOfSqlServer.SetParamtes(vipm[1].ToString(), mobile, tranId, cardId);
+                            var messcontent = bllDataOfSqlServer.SetParameters(vipm[1].ToString(), mobile, tranId, cardId);
                             try
                             {
                                 string msg = string.Empty;
@@ -877,7 +877,7 @@ namespace EVMETOR.AutoMess.Products
                     {
                         //注册时间
                         var registTime = Convert.ToDateTime(dt.Rows[i]["oper_date"]);
-                        if (registTime >= saveStartSendTiem && registTime <= saveEndSendTiem)
+                        if (registTime >= saveStartSendTime && registTime <= saveEndSendTime)
                         {
                             //手机号
                             var mobile = dt.Rows[i]["mobile"].ToString();
@@ -885,7 +885,7 @@ namespace EVMETOR.AutoMess.Products
 
                             if (mobile.Trim() != "")
                             {
-                                var messcontent = bllDataOfSqlServer.SetParamtes(vipm[1].ToString(), mobile, "", cardId);
+                                var messcontent = bllDataOfSqlServer.SetParameters(vipm[1].ToString(), mobile, "", cardId);
                                 try
                                 {
                                     string msg = string.Empty;
@@ -928,7 +928,7 @@ namespace EVMETOR.AutoMess.Products
                 var zwc = gift_grant.Split('/');
                 if (zwc[0].Equals("1"))
                 {
-                    dt = bllDataOfSqlServer.GetGiftBrantDataList();
+                    dt = bllDataOfSqlServer.GetGiftGrantDataList();
                     if (dt != null)
                     {
                         foreach (DataRow dr in dt.Rows)
@@ -938,7 +938,7 @@ namespace EVMETOR.AutoMess.Products
                             var giftNo = dr["giftcert_no"].ToString();
                             // The template is bound before the already-sent check, and coupon
                             // placeholders are filled from the row afterwards.
-                            var giftContent = bllDataOfSqlServer.SetParamtes(zwc[1].ToString(), mobile, "", cardId);
+                            var giftContent = bllDataOfSqlServer.SetParameters(zwc[1].ToString(), mobile, "", cardId);
                             var giftKind = dr["gift_kind"].ToString();
                             // 判断该礼卷是否已经发送过短信了,如果没有发送过则继续执行
                             if (bllDataOfSqlServer.GetGiftGrantFromMess(cardId, giftNo))
@@ -1019,9 +1019,9 @@ namespace EVMETOR.AutoMess.Products
                 if (zwc[0].ToString().Equals("1"))
                 {
                     //取得开始时间
-                    DateTime dtStart = saveStartSendTiem;
+                    DateTime dtStart = saveStartSendTime;
                     //取得结束时间
-                    DateTime dtEnd = saveEndSendTiem;
+                    DateTime dtEnd = saveEndSendTime;
 
                     DateTime dt3 = DateTime.Now;
                     //如果好发开始时间小于当前时间且结束时间大于当前时间则执行发送操作
@@ -1040,7 +1040,7 @@ namespace EVMETOR.AutoMess.Products
                             //如果接收短信的手机号码不为空则执行以下代码
                             if (mobile.Trim() != "")
                             {
-                                var messcontent = bllDataOfSqlServer.SetParamtes(zwc[2].ToString(), mobile, "", cardid);
+                                var messcontent = bllDataOfSqlServer.SetParameters(zwc[2].ToString(), mobile, "", cardid);
 
                                 if (messcontent.Contains("#giftcert_no"))
                                 {

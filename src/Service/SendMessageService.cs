@@ -57,7 +57,7 @@ namespace EVMETOR.AutoMess.Service
         /// </summary>
         /// <param name="sender">发送对象源</param>
         /// <param name="e">参数</param>
-        public void vip_GountConsumptionSend(object sender, ElapsedEventArgs e)
+        public void vip_CountConsumptionSend(object sender, ElapsedEventArgs e)
         {            
             
         }
@@ -91,7 +91,7 @@ namespace EVMETOR.AutoMess.Service
         /// </summary>
         /// <param name="sender">发送对象源</param>
         /// <param name="e">参数</param>
-        public void vip_RenturnGoodsSend(object sender, ElapsedEventArgs e)
+        public void vip_ReturnGoodsSend(object sender, ElapsedEventArgs e)
         {
           
 
