@@ -36,7 +36,7 @@ namespace EVMETOR.AutoMess.BusinessService
                 string requestNo;
                 if (sendMessage.SendMessageByJxt(msg, phone, out requestNo))
                 {
-                    bllDataOfSqlServer.UpdateStatus1(card_id, dr["flow_id"].ToString());
+                    bllDataOfSqlServer.UpdateMessFlag(card_id, dr["flow_id"].ToString());
                     bllDataOfSqlServer.InsertLog(msg + ended, phone, "会员积分奖励自动发送", dr["vip_name"].ToString(), card_id);
                 }
                 else

@@ -114,7 +114,7 @@ namespace EVMETOR.AutoMess.DAL
         /// <summary>
         /// 会员生日在今后 days 天内
         /// </summary>
-        public DataTable GetObjpoAllList2(int days)
+        public DataTable GetVipBirthdayList(int days)
         {
             return BirthdayWithin("birthday", days);
         }
@@ -122,7 +122,7 @@ namespace EVMETOR.AutoMess.DAL
         /// <summary>
         /// 会员宝宝生日在今后 days 天内
         /// </summary>
-        public DataTable GetObjpoAllListBabyBirthday(int days)
+        public DataTable GetBabyBirthdayList(int days)
         {
             return BirthdayWithin("baby_birthday", days);
         }
@@ -153,7 +153,7 @@ namespace EVMETOR.AutoMess.DAL
         /// <summary>
         /// 累计积分达到 points 的会员
         /// </summary>
-        public DataTable GetObjpoAllList5(int points)
+        public DataTable GetCumulativeIntegral(int points)
         {
             return Query("SELECT " + VipColumns + ", v.acc_num FROM t_vip_info v WHERE v.acc_num>=@points", "@points", points);
         }
@@ -195,7 +195,7 @@ namespace EVMETOR.AutoMess.DAL
         /// <summary>
         /// 时段内消费满 minAmount 的会员销售（S）
         /// </summary>
-        public DataTable GetObjpoAllListiShop4(decimal minAmount, string start, string end)
+        public DataTable GetVipConsumption(decimal minAmount, string start, string end)
         {
             return GetFlowsBetween("S", start, end, " AND f.amount>=@min", "@min", minAmount);
         }
@@ -243,7 +243,7 @@ namespace EVMETOR.AutoMess.DAL
         /// <summary>
         /// 流水已通知
         /// </summary>
-        public void UpdateStatus1(string cardId, string flowId)
+        public void UpdateMessFlag(string cardId, string flowId)
         {
             Execute("UPDATE t_vip_flow SET mess_flag='1' WHERE card_id=@card AND flow_id=@flow", "@card", cardId, "@flow", Convert.ToInt64(flowId));
         }
@@ -251,7 +251,7 @@ namespace EVMETOR.AutoMess.DAL
         /// <summary>
         /// 销售单参与会员卡优惠已通知（按流水号）
         /// </summary>
-        public void Eshop5UpdateStatus2(string cardId, string flowNo)
+        public void Eshop5UpdateSaleFlag(string cardId, string flowNo)
         {
             Execute("UPDATE t_vip_flow SET sale_flag='1' WHERE card_id=@card AND flow_no=@no", "@card", cardId, "@no", flowNo);
         }
@@ -259,7 +259,7 @@ namespace EVMETOR.AutoMess.DAL
         /// <summary>
         /// 储值充值已通知（按 flow_id）；wx 为真时标记还需微信推送
         /// </summary>
-        public void Eshop5UpdateStatus2(string cardId, string flowId, bool wx)
+        public void Eshop5UpdateSaveFlow_id(string cardId, string flowId, bool wx)
         {
             Execute("UPDATE t_vip_flow SET mess_flag='1', wx_flag=@wx WHERE card_id=@card AND flow_id=@flow", "@wx", wx ? "1" : "0", "@card", cardId, "@flow", Convert.ToInt64(flowId));
         }
@@ -281,7 +281,7 @@ namespace EVMETOR.AutoMess.DAL
         /// <summary>
         /// 今后 days 天内到期的未用礼券
         /// </summary>
-        public DataTable GetObjpoAllList13(int days)
+        public DataTable GetGiftOverdateList(int days)
         {
             return Query("SELECT " + GiftColumns + "WHERE g.use_flag='0' AND g.end_date>=@now AND g.end_date<=@last", "@now", DateTime.Now, "@last", DateTime.Now.AddDays(days));
         }

@@ -315,7 +315,7 @@ namespace EVMETOR.AutoMess.Products
                 {
 
                     // The window is passed as text in the current culture's DateTime format.
-                    dt = bllDataOfSqlServer.GetObjpoAllListiShop4(Convert.ToDecimal(strArrAll[1]), saveStartSendTime.ToString(), saveEndSendTime.ToString());
+                    dt = bllDataOfSqlServer.GetVipConsumption(Convert.ToDecimal(strArrAll[1]), saveStartSendTime.ToString(), saveEndSendTime.ToString());
 
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
@@ -338,11 +338,11 @@ namespace EVMETOR.AutoMess.Products
                                         {
                                             // This update is keyed by flow_no, while the status
                                             // update below is keyed by flow_id.
-                                            bllDataOfSqlServer.Eshop5UpdateStatus2(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_no"].ToString());
+                                            bllDataOfSqlServer.Eshop5UpdateSaleFlag(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_no"].ToString());
                                         }
                                         // Marking the sale is what stops it being selected again,
                                         // and it happens only after a successful send.
-                                        bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
+                                        bllDataOfSqlServer.UpdateMessFlag(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
                                         bllDataOfSqlServer.InsertLog(msg + Ended, phone, "会员消费满自动发送", dt.Rows[i]["vip_name"].ToString(), dt.Rows[i]["card_id"].ToString());
                                     }
                                     else { ErrorLog.WriteErrorLog("发送【会员消费X元以上】短信给运营商时报错：" + requestNo); }
@@ -388,7 +388,7 @@ namespace EVMETOR.AutoMess.Products
                     if (DateTime.Compare(timeNow_Start, timeNow) < 0 && DateTime.Compare(timeNow_end, timeNow) > 0)
                     {
                         //并且数据库中这几天没有发送过这个类型的就发送
-                        dt = bllDataOfSqlServer.GetObjpoAllList2(Convert.ToInt32(strArrAll2[1]));
+                        dt = bllDataOfSqlServer.GetVipBirthdayList(Convert.ToInt32(strArrAll2[1]));
 
                         for (int i = 0; i <= dt.Rows.Count - 1; i++)
                         {
@@ -464,7 +464,7 @@ namespace EVMETOR.AutoMess.Products
                     if (DateTime.Compare(timeNow_Start, timeNow) < 0 && DateTime.Compare(timeNow_end, timeNow) > 0)
                     {
                         //并且数据库中这几天没有发送过这个类型的就发送
-                        dt = bllDataOfSqlServer.GetObjpoAllListBabyBirthday(Convert.ToInt32(strArrAll2[1]));
+                        dt = bllDataOfSqlServer.GetBabyBirthdayList(Convert.ToInt32(strArrAll2[1]));
                         for (int i = 0; i <= dt.Rows.Count - 1; i++)
                         {
                             string phone = dt.Rows[i]["mobile"].ToString();
@@ -531,7 +531,7 @@ namespace EVMETOR.AutoMess.Products
                 {
                     //根据判定条件求出数据表
                     //数据表在其他通知发送当中需要 重新书写
-                    dt = bllDataOfSqlServer.GetObjpoAllList5(Convert.ToInt32(strArrAll[1]));
+                    dt = bllDataOfSqlServer.GetCumulativeIntegral(Convert.ToInt32(strArrAll[1]));
                     for (int i = 0; i <= dt.Rows.Count - 1; i++)
                     {
                         string phone = dt.Rows[i]["mobile"].ToString();
@@ -688,7 +688,7 @@ namespace EVMETOR.AutoMess.Products
                                 {
                                     // Marking the redemption row is what stops a resend, and it
                                     // happens only after a successful send.
-                                    bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
+                                    bllDataOfSqlServer.UpdateMessFlag(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
                                     bllDataOfSqlServer.InsertLog(message + Ended, phone, "积分兑换自动发送", dt.Rows[i]["vip_name"].ToString());
                                 }
                                 else { ErrorLog.WriteErrorLog("发送冲减积分通知错误：" + requestNo); }
@@ -798,7 +798,7 @@ namespace EVMETOR.AutoMess.Products
                                 {
                                     // The last argument is true only for type "2", as in the
                                     // card-payment notice.
-                                    bllDataOfSqlServer.Eshop5UpdateStatus2(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), GlobalVar.SendType == "2");
+                                    bllDataOfSqlServer.Eshop5UpdateSaveFlow_id(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), GlobalVar.SendType == "2");
                                     bllDataOfSqlServer.InsertLog(message + Ended, phone, "储值卡充值自动发送", dt.Rows[i]["vip_name"].ToString(), dt.Rows[i]["card_id"].ToString());
                                 }
                                 else { ErrorLog.WriteErrorLog("发送【储值卡充值】短信给运营商时报错：" + requestNo); }
@@ -857,7 +857,7 @@ namespace EVMETOR.AutoMess.Products
                                 //新的发送方式
                                 if (sendMessage.SendMessageByJxt(message, phone, out requestNo))
                                 {
-                                    bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
+                                    bllDataOfSqlServer.UpdateMessFlag(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
                                     bllDataOfSqlServer.InsertLog(message + Ended, phone, "新办会员自动发送", dt.Rows[i]["vip_name"].ToString(), dt.Rows[i]["card_id"].ToString());
                                 }
                                 else { ErrorLog.WriteErrorLog("发送【会员新发卡】短信给运营商时报错：" + requestNo); }
@@ -1014,7 +1014,7 @@ namespace EVMETOR.AutoMess.Products
                     if (DateTime.Compare(timeNow_Start, timeNow) < 0 && DateTime.Compare(timeNow_end, timeNow) > 0)
                     {
                         //并且数据库中这几天没有发送过这个类型的就发送
-                        dt = bllDataOfSqlServer.GetObjpoAllList13(Convert.ToInt32(strArrAll2[1]));
+                        dt = bllDataOfSqlServer.GetGiftOverdateList(Convert.ToInt32(strArrAll2[1]));
 
                         for (int i = 0; i <= dt.Rows.Count - 1; i++)
                         {

@@ -299,7 +299,7 @@ namespace EVMETOR.AutoMess.Products
                     // The window bounds are passed as strings formatted by DateTime.ToString(),
                     // which uses the current culture. The query side must parse them with the same
                     // culture.
-                    dt = bllDataOfSqlServer.GetObjpoAllListiShop4(Convert.ToDecimal(vipmess[1]), saveStartSendTime.ToString(), saveEndSendTime.ToString());
+                    dt = bllDataOfSqlServer.GetVipConsumption(Convert.ToDecimal(vipmess[1]), saveStartSendTime.ToString(), saveEndSendTime.ToString());
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         //获取接收发送短信的手机号码
@@ -326,9 +326,9 @@ namespace EVMETOR.AutoMess.Products
                                         //根据自动发送单次触发的参数：在服务器(在自动触发发送发送短信)修改为已产生，其他不变
                                         if (hasVipSaleSingle)
                                         {
-                                            bllDataOfSqlServer.Eshop5UpdateStatus2(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_no"].ToString());
+                                            bllDataOfSqlServer.Eshop5UpdateSaleFlag(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_no"].ToString());
                                         }
-                                        bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
+                                        bllDataOfSqlServer.UpdateMessFlag(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
                                         //插入到日志表
                                         bllDataOfSqlServer.InsertLog((messcontent + Ended).ToString(), mobile, "会员消费满" + "自动发送", dt.Rows[i]["vip_name"].ToString(), dt.Rows[i]["card_id"].ToString());
                                     }
@@ -377,7 +377,7 @@ namespace EVMETOR.AutoMess.Products
                     //如果好发开始时间小于当前时间且结束时间大于当前时间则执行发送操作
                     if (DateTime.Compare(dtStart, dt3) < 0 && DateTime.Compare(dtEnd, dt3) > 0)
                     {
-                        dt = bllDataOfSqlServer.GetObjpoAllList2(Convert.ToInt32(vipmess[1]));
+                        dt = bllDataOfSqlServer.GetVipBirthdayList(Convert.ToInt32(vipmess[1]));
                         for (int i = 0; i <= dt.Rows.Count - 1; i++)
                         {
                             //获取接收发送短信的手机号码
@@ -459,7 +459,7 @@ namespace EVMETOR.AutoMess.Products
                     //如果好发开始时间小于当前时间且结束时间大于当前时间则执行发送操作
                     if (DateTime.Compare(dtStart, dt3) < 0 && DateTime.Compare(dtEnd, dt3) > 0)
                     {
-                        dt = bllDataOfSqlServer.GetObjpoAllListBabyBirthday(Convert.ToInt32(vipmess[1]));
+                        dt = bllDataOfSqlServer.GetBabyBirthdayList(Convert.ToInt32(vipmess[1]));
                         for (int i = 0; i <= dt.Rows.Count - 1; i++)
                         {
                             //获取接收发送短信的手机号码
@@ -531,7 +531,7 @@ namespace EVMETOR.AutoMess.Products
                 //判断是否发送累计积分的提示短信
                 if (vipsavescore[0].ToString().Equals("1"))
                 {
-                    dt = bllDataOfSqlServer.GetObjpoAllList5(Convert.ToInt32(vipsavescore[1]));
+                    dt = bllDataOfSqlServer.GetCumulativeIntegral(Convert.ToInt32(vipsavescore[1]));
                     for (int i = 0; i <= dt.Rows.Count - 1; i++)
                     {
                         //获取接收发送短信的手机号码
@@ -714,7 +714,7 @@ namespace EVMETOR.AutoMess.Products
                                 if (isSended)
                                 {
                                     //更新兑换的积分记录为已发送
-                                    bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
+                                    bllDataOfSqlServer.UpdateMessFlag(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
                                     //插入到日志表
                                     bllDataOfSqlServer.InsertLog((messcontent + Ended).ToString(), mobile, "积分兑换" + "自动发送", dt.Rows[i]["vip_name"].ToString());
                                 }
@@ -837,7 +837,7 @@ namespace EVMETOR.AutoMess.Products
                                 {
                                     // This passes flow_id, whereas the purchase notice passes
                                     // flow_no to the same method.
-                                    bllDataOfSqlServer.Eshop5UpdateStatus2(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), GlobalVar.SendType == "2");
+                                    bllDataOfSqlServer.Eshop5UpdateSaveFlow_id(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), GlobalVar.SendType == "2");
                                     //插入到日志表
                                     bllDataOfSqlServer.InsertLog((messcontent + Ended).ToString(), mobile, "储值卡充值" + "自动发送", dt.Rows[i]["vip_name"].ToString(), cardId);
                                 }
@@ -894,7 +894,7 @@ namespace EVMETOR.AutoMess.Products
                                     // 发送短信成功后数据更新~
                                     if (isSended)
                                     {
-                                        bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
+                                        bllDataOfSqlServer.UpdateMessFlag(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
                                         //插入到日志表
                                         bllDataOfSqlServer.InsertLog((messcontent + Ended).ToString(), mobile, "新办会员" + "自动发送", dt.Rows[i]["vip_name"].ToString(), cardId);
                                     }
@@ -1027,7 +1027,7 @@ namespace EVMETOR.AutoMess.Products
                     //如果好发开始时间小于当前时间且结束时间大于当前时间则执行发送操作
                     if (DateTime.Compare(dtStart, dt3) < 0 && DateTime.Compare(dtEnd, dt3) > 0)
                     {
-                        dt = bllDataOfSqlServer.GetObjpoAllList13(Convert.ToInt32(zwc[1]));
+                        dt = bllDataOfSqlServer.GetGiftOverdateList(Convert.ToInt32(zwc[1]));
                         for (int i = 0; i <= dt.Rows.Count - 1; i++)
                         {
 
