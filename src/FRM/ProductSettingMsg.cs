@@ -224,13 +224,13 @@ namespace EVMETOR.AutoMess.FRM
                     return;
                 }
             }
-            string[] lui = connectStr.Split(';');
+            string[] connectParts = connectStr.Split(';');
             string database = string.Empty;
             string username = string.Empty;
             string password = string.Empty;
             string port = string.Empty;
             string datasource = string.Empty;
-            foreach (string s in lui)
+            foreach (string s in connectParts)
             {
                 if (s.Split('=').Length > 1)
                 {
@@ -754,12 +754,12 @@ namespace EVMETOR.AutoMess.FRM
                     return false;
                 }
                 string port = "";
-                string[] lui = connectStr.Split(';');
+                string[] connectParts = connectStr.Split(';');
                 string datasource = string.Empty;
                 string database = string.Empty;
                 string password = string.Empty;
                 string username = string.Empty;
-                foreach (string s in lui)
+                foreach (string s in connectParts)
                 {
                     if (s.Split('=').Length > 1)
                     {

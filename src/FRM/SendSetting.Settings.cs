@@ -525,7 +525,7 @@ namespace EVMETOR.AutoMess.FRM
 				sendType = "1";
 				label16.Text = "接收微信人员手机号码：";
 				groupBox3.Visible = false;
-				gbxAutoSetting.Parent = (Control)null;
+				gbxAutoSetting.Parent = null;
 			}
 			if (rdoMessWX.Checked)
 			{

@@ -125,8 +125,6 @@ namespace EVMETOR.AutoMess.FRM
         /// <param name="product">安装的软件</param>
         public static bool ConfigService(string serviceName, string description, string assemblyPath, string[] data, bool install, string product = "")
         {
-            String name = " /name=\"" + serviceName + "\"";
-
             TransactedInstaller transactedInstaller = new TransactedInstaller();
 
             ServiceProcessInstaller serviceProcessInstaller = new ServiceProcessInstaller();

@@ -48,8 +48,7 @@ namespace EVMETOR.AutoMess.Products
             saveEndSendTime = new DateTime(today.Year, today.Month, today.Day, saveEndSendTime.Hour, saveEndSendTime.Minute, saveEndSendTime.Second);
             // Only the first row of the message settings is read; an empty table throws at the
             // next line.
-            DataTable messageInfo = new DataTable();
-            messageInfo = bllDataOfSqlServer.GetMessageInfo();
+            DataTable messageInfo = bllDataOfSqlServer.GetMessageInfo();
             string signature = messageInfo.Rows[0]["link_net_messname"].ToString();
             // A non-empty signature is wrapped in 【】, e.g. "Shop" becomes "【Shop】"; an empty one
             // stays empty. It is appended only to the text written to the send log, not to the
@@ -223,7 +222,7 @@ namespace EVMETOR.AutoMess.Products
                 // notice.
                 string allMos = dt1.Rows[0]["card_little"].ToString();
                 string[] strArrAll = allMos.Split('/');
-                if (strArrAll[0].ToString().Equals("1"))
+                if (strArrAll[0].Equals("1"))
                 {
                     // The threshold is passed to the query and also used for the comparison and
                     // the duplicate check below.
@@ -253,7 +252,7 @@ namespace EVMETOR.AutoMess.Products
                                 DataTable dt1 = bllDataOfSqlServer.GetVipStoredAmt(card_id, Convert.ToInt32(strArrAll[1]));
                                 if (dt1.Rows.Count == 0)
                                 {
-                                    string msg = bllDataOfSqlServer.SetParameters(strArrAll[2].ToString(), phone, "", card_id, 0m, "");
+                                    string msg = bllDataOfSqlServer.SetParameters(strArrAll[2], phone, "", card_id, 0m, "");
                                     try
                                     {
                                         // Types "0" and "2" send the SMS. Types "1" and "2" write
@@ -262,8 +261,8 @@ namespace EVMETOR.AutoMess.Products
                                         {
                                             string requestNo = string.Empty;
                                             //新的发送方式
-                                            var vok = sendMessage.SendMessageByJxt(msg, phone, out requestNo);
-                                            if (vok)
+                                            var sent = sendMessage.SendMessageByJxt(msg, phone, out requestNo);
+                                            if (sent)
                                             {
                                                 // The sent marker is written only after a successful
                                                 // send, so a failed SMS is tried again next run.
@@ -311,7 +310,7 @@ namespace EVMETOR.AutoMess.Products
                 // after a send.
                 bool flag = dt1.Rows[0]["vip_sale_single"].ToString() == "1" ? true : false;
                 // This notice has no Wx branch, so type "1" skips it entirely.
-                if (strArrAll[0].ToString().Equals("1") && GlobalVar.SendType != "1")//0不发送 1发送
+                if (strArrAll[0].Equals("1") && GlobalVar.SendType != "1")//0不发送 1发送
                 {
 
                     // The window is passed as text in the current culture's DateTime format.
@@ -324,7 +323,7 @@ namespace EVMETOR.AutoMess.Products
                         {
                             string No = dt.Rows[i]["flow_no"].ToString();//流水号
                             string card_id = dt.Rows[i]["card_id"].ToString();//卡号
-                            string msg = bllDataOfSqlServer.SetParameters(strArrAll[2].ToString(), phone, No, card_id, 0m, "");
+                            string msg = bllDataOfSqlServer.SetParameters(strArrAll[2], phone, No, card_id, 0m, "");
 
                             try
                             {
@@ -374,7 +373,7 @@ namespace EVMETOR.AutoMess.Products
                 // The layout is "flag/days before/template".
                 string allMos2 = dt1.Rows[0]["vip"].ToString();//会员生日前X天
                 string[] strArrAll2 = allMos2.Split('/');
-                if (strArrAll2[0].ToString().Equals("1"))
+                if (strArrAll2[0].Equals("1"))
                 {
                     string time_Start = dt1.Rows[0]["time_Start"].ToString();
                     string time_end = dt1.Rows[0]["time_end"].ToString();
@@ -396,7 +395,7 @@ namespace EVMETOR.AutoMess.Products
                             string card_id = dt.Rows[i]["card_id"].ToString();
                             if (phone.Trim() != "")
                             {
-                                string msg = bllDataOfSqlServer.SetParameters(strArrAll2[2].ToString(), phone, "", card_id, 0m, "");
+                                string msg = bllDataOfSqlServer.SetParameters(strArrAll2[2], phone, "", card_id, 0m, "");
 
                                 // True means no birthday message is recorded for this card in the
                                 // current year, so one may be sent.
@@ -454,7 +453,7 @@ namespace EVMETOR.AutoMess.Products
                 // time_Start/time_end window as member birthdays.
                 string allMos2 = dt1.Rows[0]["vipbabybirthday"].ToString();//会员宝宝生日前X天
                 string[] strArrAll2 = allMos2.Split('/');
-                if (strArrAll2[0].ToString().Equals("1"))
+                if (strArrAll2[0].Equals("1"))
                 {
                     string time_Start = dt1.Rows[0]["time_Start"].ToString();
                     string time_end = dt1.Rows[0]["time_end"].ToString();
@@ -471,7 +470,7 @@ namespace EVMETOR.AutoMess.Products
                             string card_id = dt.Rows[i]["card_id"].ToString();
                             if (phone.Trim() != "")
                             {
-                                string msg = bllDataOfSqlServer.SetParameters(strArrAll2[2].ToString(), phone, "", card_id, 0m, "");
+                                string msg = bllDataOfSqlServer.SetParameters(strArrAll2[2], phone, "", card_id, 0m, "");
 
                                 // True means no baby-birthday message is recorded for this card in
                                 // the current year.
@@ -527,7 +526,7 @@ namespace EVMETOR.AutoMess.Products
                 // The layout is "flag/points reached/template".
                 string allMos = dt1.Rows[0]["acc_num"].ToString();//会员累积积分达到*分自动发送
                 string[] strArrAll = allMos.Split('/');
-                if (strArrAll[0].ToString().Equals("1"))
+                if (strArrAll[0].Equals("1"))
                 {
                     //根据判定条件求出数据表
                     //数据表在其他通知发送当中需要 重新书写
@@ -543,7 +542,7 @@ namespace EVMETOR.AutoMess.Products
                             DataTable dt1 = bllDataOfSqlServer.GetVipSendScore(card_id, Convert.ToInt32(strArrAll[1]));
                             // The text is built before the duplicate check, so it is built even
                             // for cards that end up skipped.
-                            string msg = bllDataOfSqlServer.SetParameters(strArrAll[2].ToString(), phone, "", card_id, 0m, "");
+                            string msg = bllDataOfSqlServer.SetParameters(strArrAll[2], phone, "", card_id, 0m, "");
                             if (dt1.Rows.Count == 0)
                             {
                                 try
@@ -605,7 +604,7 @@ namespace EVMETOR.AutoMess.Products
                             // The member is told again whenever the value changes to one not yet
                             // recorded.
                             bool success = bllDataOfSqlServer.IsSendRemainderIntegralMessage(card_id, Convert.ToInt32(dt.Rows[i]["RemainderIntegral"]));
-                            string message = bllDataOfSqlServer.SetParameters(strArrAll[2].ToString(), phone, "", card_id, 0m, "");
+                            string message = bllDataOfSqlServer.SetParameters(strArrAll[2], phone, "", card_id, 0m, "");
 
                             if (!success)
                             {
@@ -666,7 +665,7 @@ namespace EVMETOR.AutoMess.Products
                 // The layout is "flag/template", with no threshold.
                 string allMos1 = dt1.Rows[0]["vip_giv3"].ToString();//会员使用积分兑换消费时自动发送
                 string[] strArrAll1 = allMos1.Split('/');
-                if (strArrAll1[0].ToString().Equals("1") && GlobalVar.SendType != "1")
+                if (strArrAll1[0].Equals("1") && GlobalVar.SendType != "1")
                 {
                     dt = bllDataOfSqlServer.GetVipGift();
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -678,7 +677,7 @@ namespace EVMETOR.AutoMess.Products
                             decimal jifen = 0;
                             // If giv_acc_num does not parse, 0 points are passed into the template.
                             decimal.TryParse(dt.Rows[i]["giv_acc_num"].ToString(), out jifen);
-                            string message = bllDataOfSqlServer.SetParameters(strArrAll1[1].ToString(), phone, "", card_id, jifen, "");
+                            string message = bllDataOfSqlServer.SetParameters(strArrAll1[1], phone, "", card_id, jifen, "");
                             try
                             {
 
@@ -720,7 +719,7 @@ namespace EVMETOR.AutoMess.Products
                 // The layout is "flag/template".
                 string allMos = dt1.Rows[0]["savecard_pay"].ToString();//会员储值卡消费时自动发送
                 string[] strArrAll = allMos.Split('/');
-                if (strArrAll[0].ToString().Equals("1") && GlobalVar.SendType != "1")
+                if (strArrAll[0].Equals("1") && GlobalVar.SendType != "1")
                 {
                     dt = bllDataOfSqlServer.GetCardPay(saveStartSendTime.ToString(), saveEndSendTime.ToString());
 
@@ -734,7 +733,7 @@ namespace EVMETOR.AutoMess.Products
                             string card_id = dt.Rows[i]["card_id"].ToString();//卡号
                             // The flow_id is passed so the template can use values for this one
                             // payment.
-                            string message = bllDataOfSqlServer.SetParameters(strArrAll[1].ToString(), phone, No, card_id, 0m, flow_id);
+                            string message = bllDataOfSqlServer.SetParameters(strArrAll[1], phone, No, card_id, 0m, flow_id);
                             // An empty result from the template step means nothing is sent for
                             // that row.
                             if (!string.IsNullOrEmpty(message))
@@ -779,7 +778,7 @@ namespace EVMETOR.AutoMess.Products
                 // The layout is "flag/template".
                 string allMos = dt1.Rows[0]["card_save"].ToString();//会员充值储值卡时自动发送
                 string[] strArrAll = allMos.Split('/');
-                if (strArrAll[0].ToString().Equals("1") && GlobalVar.SendType != "1")
+                if (strArrAll[0].Equals("1") && GlobalVar.SendType != "1")
                 {
                     dt = bllDataOfSqlServer.GetCardSave(saveStartSendTime.ToString(), saveEndSendTime.ToString());
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -789,7 +788,7 @@ namespace EVMETOR.AutoMess.Products
                         string No = dt.Rows[i]["flow_no"].ToString();//流水号
                         if (phone.Trim() != "")
                         {
-                            string message = bllDataOfSqlServer.SetParameters(strArrAll[1].ToString(), phone, No, card_id, 0m, "");//储值时卡余额变动
+                            string message = bllDataOfSqlServer.SetParameters(strArrAll[1], phone, No, card_id, 0m, "");//储值时卡余额变动
                             try
                             {
                                 string requestNo = string.Empty;
@@ -829,7 +828,7 @@ namespace EVMETOR.AutoMess.Products
                 // The layout is "flag/template".
                 string allMos1 = dt1.Rows[0]["vip_new"].ToString();//新办会员发卡发自动发送
                 string[] strArrAll1 = allMos1.Split('/');
-                if (strArrAll1[0].ToString().Equals("1") && GlobalVar.SendType != "1")
+                if (strArrAll1[0].Equals("1") && GlobalVar.SendType != "1")
                 {
                     dt = bllDataOfSqlServer.GetVipNewCard();
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -850,7 +849,7 @@ namespace EVMETOR.AutoMess.Products
                         if (phone.Trim() != "")
                         {
 
-                            string message = bllDataOfSqlServer.SetParameters(strArrAll1[1].ToString(), phone, "", card_id, 0m, "");
+                            string message = bllDataOfSqlServer.SetParameters(strArrAll1[1], phone, "", card_id, 0m, "");
                             try
                             {
                                 string requestNo = string.Empty;
@@ -887,9 +886,9 @@ namespace EVMETOR.AutoMess.Products
                 // with today's window and the signature.
                 string GiftGrant = dt1.Rows[0]["vip_bonus_points"].ToString();
                 string[] str = GiftGrant.Split('/');
-                if (str[0].ToString().Equals("1"))
+                if (str[0].Equals("1"))
                 {
-                    string message = str[1].ToString();
+                    string message = str[1];
 
                     bool IsError = false;
 
@@ -913,7 +912,7 @@ namespace EVMETOR.AutoMess.Products
                 // The layout is "flag/template".
                 string GiftGrant = dt1.Rows[0]["gift_grant"].ToString();//发送礼券
                 string[] str = GiftGrant.Split('/');
-                if (str[0].ToString().Equals("1"))
+                if (str[0].Equals("1"))
                 {
 
                     dt = bllDataOfSqlServer.GetGiftGrantDataList();
@@ -926,7 +925,7 @@ namespace EVMETOR.AutoMess.Products
                             phone = dr["mobile"].ToString();
                             card_id = dr["card_id"].ToString();
                             giftcert_no = dr["giftcert_no"].ToString();
-                            message = bllDataOfSqlServer.SetParameters(str[1].ToString(), phone, "", card_id, 0m, "");
+                            message = bllDataOfSqlServer.SetParameters(str[1], phone, "", card_id, 0m, "");
                             gift_kind = dr["gift_kind"].ToString();
                             //检测数据库当中是否已经发送过相同礼券卡号的信息
                             if (bllDataOfSqlServer.GetGiftGrantFromMess(card_id, giftcert_no))
@@ -1002,7 +1001,7 @@ namespace EVMETOR.AutoMess.Products
                 // The layout is "flag/days before expiry/template".
                 string allMos2 = dt1.Rows[0]["gift_overdate"].ToString();//会员礼券还有N天到期
                 string[] strArrAll2 = allMos2.Split('/');
-                if (strArrAll2[0].ToString().Equals("1"))
+                if (strArrAll2[0].Equals("1"))
                 {
 
                     DateTime timeNow_Start = saveStartSendTime;//定时发送开始时间
@@ -1024,7 +1023,7 @@ namespace EVMETOR.AutoMess.Products
                             string gift_kind = dt.Rows[i]["gift_kind"].ToString();
                             if (phone.Trim() != "")
                             {
-                                string message = bllDataOfSqlServer.SetParameters(strArrAll2[2].ToString(), phone, "", card_id, 0m, "");
+                                string message = bllDataOfSqlServer.SetParameters(strArrAll2[2], phone, "", card_id, 0m, "");
                                 //若有变量信息则替换
                                 if (message.Contains("#giftcert_no"))
                                 {

@@ -59,8 +59,7 @@ namespace EVMETOR.AutoMess.Products
             DateTime dt = DateTime.Now;
             saveStartSendTime = new DateTime(dt.Year, dt.Month, dt.Day, saveStartSendTime.Hour, saveStartSendTime.Minute, saveStartSendTime.Second);
             saveEndSendTime = new DateTime(dt.Year, dt.Month, dt.Day, saveEndSendTime.Hour, saveEndSendTime.Minute, saveEndSendTime.Second);
-            var templatetable = new DataTable();
-            templatetable = this.bllDataOfSqlServer.GetMessageInfo();
+            var templatetable = this.bllDataOfSqlServer.GetMessageInfo();
             // The template's sign-off name is wrapped in 【】 and appended to logged texts. When the
             // name is empty, Ended stays empty and no brackets are added.
             Ended = string.IsNullOrEmpty(templatetable.Rows[0]["link_net_messname"].ToString()) ? templatetable.Rows[0]["link_net_messname"].ToString() : "【" + templatetable.Rows[0]["link_net_messname"].ToString() + "】";
@@ -191,7 +190,7 @@ namespace EVMETOR.AutoMess.Products
                 string savecard_little = dt1.Rows[0]["card_little"].ToString();
                 string[] vipsavescore = savecard_little.Split(new char[] { '/' });
                 //判断是否发送储值卡余额不足的提醒内容
-                if (vipsavescore[0].ToString().Equals("1"))
+                if (vipsavescore[0].Equals("1"))
                 {
                     dt = bllDataOfSqlServer.GetVipSaveScore(Convert.ToInt32(vipsavescore[1]));
                     for (int i = 0; i <= dt.Rows.Count - 1; i++)
@@ -199,10 +198,10 @@ namespace EVMETOR.AutoMess.Products
                         decimal z = 0;
                         int savemoney = 0;
                         // Stored amounts are kept in different units depending on the product. For
-                        // product 8 the column is plain and is divided by 100, so 12345 becomes
+                        // eShopFS the column is plain and is divided by 100, so 12345 becomes
                         // 123. For other products it is decrypted first and divided by 10000.
                         // Convert.ToInt32 rounds half to even.
-                        if (ProductModel.ProductId == 8)
+                        if (ProductModel.ProductId == (int)EProducts.eShopFS)
                         {
                             // If parsing or decryption yields no number, TryParse leaves z at 0.
                             // The balance then reads as 0 and falls under any positive threshold.
@@ -234,7 +233,7 @@ namespace EVMETOR.AutoMess.Products
                                 if (templatetable.Rows.Count == 0)
                                 {
                                     //绑定短信文本模板
-                                    var messcontent = bllDataOfSqlServer.SetParameters(vipsavescore[2].ToString(), mobile, "", cardid, 0, "");
+                                    var messcontent = bllDataOfSqlServer.SetParameters(vipsavescore[2], mobile, "", cardid, 0, "");
                                     try
                                     {
                                         // Send modes as this file uses them: "0" sends SMS only,
@@ -294,7 +293,7 @@ namespace EVMETOR.AutoMess.Products
                 string messv = dt1.Rows[0]["consumer_auto"].ToString();
                 string[] vipmess = messv.Split('/');
                 bool hasVipSaleSingle = dt1.Rows[0]["vip_sale_single"].ToString() == "1" ? true : false;
-                if (vipmess[0].ToString().Equals("1") && GlobalVar.SendType != "1")
+                if (vipmess[0].Equals("1") && GlobalVar.SendType != "1")
                 {
                     // The window bounds are passed as strings formatted by DateTime.ToString(),
                     // which uses the current culture. The query side must parse them with the same
@@ -312,7 +311,7 @@ namespace EVMETOR.AutoMess.Products
                             var cardid = dt.Rows[i]["card_id"].ToString();
 
                             //绑定短信文本模板
-                            var messcontent = bllDataOfSqlServer.SetParameters(vipmess[2].ToString(), mobile, tran_id, cardid);
+                            var messcontent = bllDataOfSqlServer.SetParameters(vipmess[2], mobile, tran_id, cardid);
                             try
                             {
                                 if (GlobalVar.SendType == "0" || GlobalVar.SendType == "2")
@@ -365,7 +364,7 @@ namespace EVMETOR.AutoMess.Products
                 string messv = dt1.Rows[0]["vip"].ToString();
                 string[] vipmess = messv.Split('/');
                 //判断是否发送会员生日的提醒内容
-                if (vipmess[0].ToString().Equals("1"))
+                if (vipmess[0].Equals("1"))
                 {
                     string start = dt1.Rows[0]["time_Start"].ToString();
                     string end = dt1.Rows[0]["time_end"].ToString();
@@ -389,7 +388,7 @@ namespace EVMETOR.AutoMess.Products
                             if (mobile.Trim() != "")
                             {
                                 //绑定短信文本模板
-                                var messcontent = bllDataOfSqlServer.SetParameters(vipmess[2].ToString(), mobile, "", cardid);
+                                var messcontent = bllDataOfSqlServer.SetParameters(vipmess[2], mobile, "", cardid);
                                 //判断当前这个会员当年有没有发送过，如果没有才发送短信，如果有则不发送短信
                                 if (bllDataOfSqlServer.GetVipBirthdaySendYear(cardid, Convert.ToString(DateTime.Now.Year).Trim()))
                                 {
@@ -447,7 +446,7 @@ namespace EVMETOR.AutoMess.Products
                 string messv = dt1.Rows[0]["vipbabybirthday"].ToString();
                 string[] vipmess = messv.Split('/');
                 //判断是否发送宝贝生日的提醒内容
-                if (vipmess[0].ToString().Equals("1"))
+                if (vipmess[0].Equals("1"))
                 {
                     string start = dt1.Rows[0]["time_Start"].ToString();
                     string end = dt1.Rows[0]["time_end"].ToString();
@@ -471,7 +470,7 @@ namespace EVMETOR.AutoMess.Products
                             if (mobile.Trim() != "")
                             {
                                 //绑定短信文本模板
-                                var messcontent = bllDataOfSqlServer.SetParameters(vipmess[2].ToString(), mobile, "", cardid);
+                                var messcontent = bllDataOfSqlServer.SetParameters(vipmess[2], mobile, "", cardid);
                                 //判断当前这个会员当年有没有发送过，如果没有才发送短信，如果有则不发送短信
                                 if (bllDataOfSqlServer.GetBabyBirthdaySendYear(cardid, Convert.ToString(DateTime.Now.Year).Trim()))
                                 {
@@ -529,7 +528,7 @@ namespace EVMETOR.AutoMess.Products
                 string vipscore = dt1.Rows[0]["acc_num"].ToString();
                 string[] vipsavescore = vipscore.Split(new char[] { '/' });
                 //判断是否发送累计积分的提示短信
-                if (vipsavescore[0].ToString().Equals("1"))
+                if (vipsavescore[0].Equals("1"))
                 {
                     dt = bllDataOfSqlServer.GetCumulativeIntegral(Convert.ToInt32(vipsavescore[1]));
                     for (int i = 0; i <= dt.Rows.Count - 1; i++)
@@ -545,7 +544,7 @@ namespace EVMETOR.AutoMess.Products
                             //当天是否有发送历史，如果没有，则发送短信，有，则不发送短信
                             var templatetable = bllDataOfSqlServer.GetVipSendScore(cardid,Convert.ToInt32(vipsavescore[1]));
                             //绑定发送的信息
-                            var messcontent = bllDataOfSqlServer.SetParameters(vipsavescore[2].ToString(), mobile, "", cardid, 0, "");
+                            var messcontent = bllDataOfSqlServer.SetParameters(vipsavescore[2], mobile, "", cardid, 0, "");
 
                             if (templatetable.Rows.Count == 0)
                             {
@@ -602,11 +601,11 @@ namespace EVMETOR.AutoMess.Products
                 //取得配置的剩余积分值
                 var residual = dt1.Rows[0]["remainderIntegral"];
                 //对剩余积分的配置进行分装和转换
-                var zwc = residual.ToString().Split('/');
-                if (zwc[0].Equals("1"))
+                var settingParts = residual.ToString().Split('/');
+                if (settingParts[0].Equals("1"))
                 {
                     //调用代码取得符合条件的数据
-                    dt = bllDataOfSqlServer.GetRemainderIntegral(Convert.ToInt32(zwc[1]));
+                    dt = bllDataOfSqlServer.GetRemainderIntegral(Convert.ToInt32(settingParts[1]));
 
                     for (int i = 0; i <= dt.Rows.Count - 1; i++)
                     {
@@ -620,7 +619,7 @@ namespace EVMETOR.AutoMess.Products
                             //判断是否推送过这个消息提醒通知到会员端
                             var isSendRemainderIntegralMessage = bllDataOfSqlServer.IsSendRemainderIntegralMessage(cardid, Convert.ToInt32(dt.Rows[i]["RemainderIntegral"]));
                             //绑定短信发送的文案信息
-                            var messcontent = bllDataOfSqlServer.SetParameters(zwc[2].ToString(), mobile, "", cardid);
+                            var messcontent = bllDataOfSqlServer.SetParameters(settingParts[2], mobile, "", cardid);
                             //如果在剩余积分的资料存储表中查询不到对应的积分值相符的会员数据，则执行发送操作
                             if (!isSendRemainderIntegralMessage)
                             {
@@ -683,7 +682,7 @@ namespace EVMETOR.AutoMess.Products
                 var dt = new DataTable();
                 string vip_giv3 = dt1.Rows[0]["vip_giv3"].ToString();
                 string[] vipm = vip_giv3.Split('/');
-                if (vipm[0].ToString().Equals("1") && GlobalVar.SendType != "1")
+                if (vipm[0].Equals("1") && GlobalVar.SendType != "1")
                 {
                     //获取兑换礼券的相关的数据
                     dt = bllDataOfSqlServer.GetVipGift();
@@ -704,7 +703,7 @@ namespace EVMETOR.AutoMess.Products
                             Decimal.TryParse(dt.Rows[i]["giv_acc_num"].ToString(), out dg);
 
                             //绑定短信文本模板
-                            var messcontent = bllDataOfSqlServer.SetParameters(vipm[1].ToString(), mobile, "", cardid, dg);
+                            var messcontent = bllDataOfSqlServer.SetParameters(vipm[1], mobile, "", cardid, dg);
                             try
                             {
                                 string msg = string.Empty;
@@ -745,7 +744,7 @@ namespace EVMETOR.AutoMess.Products
                 var dt = new DataTable();
                 string saveCardPay = dt1.Rows[0]["savecard_pay"].ToString();
                 string[] vipm = saveCardPay.Split('/');
-                if (vipm[0].ToString().Equals("1") && GlobalVar.SendType != "1")
+                if (vipm[0].Equals("1") && GlobalVar.SendType != "1")
                 {
                     //获取有权限付款的数据集合
                     dt = bllDataOfSqlServer.GetCardPay(saveStartSendTime.ToString(), saveEndSendTime.ToString());
@@ -762,7 +761,7 @@ namespace EVMETOR.AutoMess.Products
                             var cardid = dt.Rows[i]["card_id"].ToString();
 
                             //绑定短信文本模板
-                            var messcontent = bllDataOfSqlServer.SetParameters(vipm[1].ToString(), mobile, tranId, cardid, 0, flowId);
+                            var messcontent = bllDataOfSqlServer.SetParameters(vipm[1], mobile, tranId, cardid, 0, flowId);
                             // An empty bound template is treated as "nothing to send", and the
                             // flow is left unmarked.
                             if (!string.IsNullOrEmpty(messcontent))
@@ -810,7 +809,7 @@ namespace EVMETOR.AutoMess.Products
                 var dt = new DataTable();
                 string saveCardPay = dt1.Rows[0]["card_save"].ToString();
                 string[] vipm = saveCardPay.Split('/');
-                if (vipm[0].ToString().Equals("1") && GlobalVar.SendType != "1")
+                if (vipm[0].Equals("1") && GlobalVar.SendType != "1")
                 {
                     //获取储值卡充值提醒的数据集合
                     dt = bllDataOfSqlServer.GetCardSave(saveStartSendTime.ToString(), saveEndSendTime.ToString());
@@ -826,7 +825,7 @@ namespace EVMETOR.AutoMess.Products
                         {
 
                             //绑定短信文本模板
-                            var messcontent = bllDataOfSqlServer.SetParameters(vipm[1].ToString(), mobile, tranId, cardId);
+                            var messcontent = bllDataOfSqlServer.SetParameters(vipm[1], mobile, tranId, cardId);
                             try
                             {
                                 string msg = string.Empty;
@@ -869,7 +868,7 @@ namespace EVMETOR.AutoMess.Products
                 var dt = new DataTable();
                 string vipNew = dt1.Rows[0]["vip_new"].ToString();
                 string[] vipm = vipNew.Split('/');
-                if (vipm[0].ToString().Equals("1") && GlobalVar.SendType != "1")
+                if (vipm[0].Equals("1") && GlobalVar.SendType != "1")
                 {
                     //获取新会员办卡数据
                     dt = bllDataOfSqlServer.GetVipNewCard();
@@ -885,7 +884,7 @@ namespace EVMETOR.AutoMess.Products
 
                             if (mobile.Trim() != "")
                             {
-                                var messcontent = bllDataOfSqlServer.SetParameters(vipm[1].ToString(), mobile, "", cardId);
+                                var messcontent = bllDataOfSqlServer.SetParameters(vipm[1], mobile, "", cardId);
                                 try
                                 {
                                     string msg = string.Empty;
@@ -925,8 +924,8 @@ namespace EVMETOR.AutoMess.Products
             {
                 DataTable dt = new DataTable();
                 var gift_grant = dt1.Rows[0]["gift_grant"].ToString();
-                var zwc = gift_grant.Split('/');
-                if (zwc[0].Equals("1"))
+                var settingParts = gift_grant.Split('/');
+                if (settingParts[0].Equals("1"))
                 {
                     dt = bllDataOfSqlServer.GetGiftGrantDataList();
                     if (dt != null)
@@ -938,7 +937,7 @@ namespace EVMETOR.AutoMess.Products
                             var giftNo = dr["giftcert_no"].ToString();
                             // The template is bound before the already-sent check, and coupon
                             // placeholders are filled from the row afterwards.
-                            var giftContent = bllDataOfSqlServer.SetParameters(zwc[1].ToString(), mobile, "", cardId);
+                            var giftContent = bllDataOfSqlServer.SetParameters(settingParts[1], mobile, "", cardId);
                             var giftKind = dr["gift_kind"].ToString();
                             // 判断该礼卷是否已经发送过短信了,如果没有发送过则继续执行
                             if (bllDataOfSqlServer.GetGiftGrantFromMess(cardId, giftNo))
@@ -1014,9 +1013,9 @@ namespace EVMETOR.AutoMess.Products
                 //获取礼券过期的配置信息
                 var overGift = dt1.Rows[0]["gift_overdate"].ToString();
                 //对配置信息进行分装处理
-                var zwc = overGift.Split('/');
+                var settingParts = overGift.Split('/');
                 //如果第一个参数为1则执行以下代码
-                if (zwc[0].ToString().Equals("1"))
+                if (settingParts[0].Equals("1"))
                 {
                     //取得开始时间
                     DateTime dtStart = saveStartSendTime;
@@ -1027,7 +1026,7 @@ namespace EVMETOR.AutoMess.Products
                     //如果好发开始时间小于当前时间且结束时间大于当前时间则执行发送操作
                     if (DateTime.Compare(dtStart, dt3) < 0 && DateTime.Compare(dtEnd, dt3) > 0)
                     {
-                        dt = bllDataOfSqlServer.GetGiftOverdateList(Convert.ToInt32(zwc[1]));
+                        dt = bllDataOfSqlServer.GetGiftOverdateList(Convert.ToInt32(settingParts[1]));
                         for (int i = 0; i <= dt.Rows.Count - 1; i++)
                         {
 
@@ -1040,7 +1039,7 @@ namespace EVMETOR.AutoMess.Products
                             //如果接收短信的手机号码不为空则执行以下代码
                             if (mobile.Trim() != "")
                             {
-                                var messcontent = bllDataOfSqlServer.SetParameters(zwc[2].ToString(), mobile, "", cardid);
+                                var messcontent = bllDataOfSqlServer.SetParameters(settingParts[2], mobile, "", cardid);
 
                                 if (messcontent.Contains("#giftcert_no"))
                                 {

@@ -19,8 +19,8 @@ namespace EVMETOR.AutoMess.Products
         {
             // The display name comes from the enum member's description, and the code is the
             // member's name, so renaming the enum member changes ProductCode.
-            this.ProductName = EVMETOR.AutoMess.Comm.EnumHelper.GetEnumDescription(EVMETOR.AutoMess.Model.EProducts.eBeauty5);
-            this.ProductCode = Enum.GetName(typeof(EProducts), EProducts.eBeauty5).ToString();
+            this.ProductName = EnumHelper.GetEnumDescription(EProducts.eBeauty5);
+            this.ProductCode = Enum.GetName(typeof(EProducts), EProducts.eBeauty5);
             this.ProductGuid = "{6B80B198-54CE-45CB-B597-72F6B8C0FA00}.{1130";
             this.ProductRegPath = @"HKEY_LOCAL_MACHINE\Software\EVMETOR\eBeauty\5.0";
             

@@ -24,8 +24,7 @@ namespace EVMETOR.AutoMess.Products
             // Expects GetMessageInfoAuto to return at least one row with a "daysum" column,
             // because Rows[0] is read without a count check.
             EVMETOR.AutoMess.BLL.DataOfSqlServer dosMaster = new EVMETOR.AutoMess.BLL.DataOfSqlServer();
-            DataTable dt = new System.Data.DataTable();
-            dt = dosMaster.GetMessageInfoAuto();
+            DataTable dt = dosMaster.GetMessageInfoAuto();
             string daysum = dt.Rows[0]["daysum"].ToString();
             // daysum holds slash-separated fields. Index 0 is the on/off flag, 1 the send time, 2
             // the own-branches mobile and 3 the per-recipient switch. For example, "1/08:30//1"
@@ -50,7 +49,7 @@ namespace EVMETOR.AutoMess.Products
             }
             // Indexes 1 to 3 are read below without a length check, so daysum needs at least four
             // fields. The time is parsed with the current culture.
-            DateTime time = Convert.ToDateTime(daynum[1].ToString().Trim());
+            DateTime time = Convert.ToDateTime(daynum[1].Trim());
             string h = time.ToString("HH");
             string mi = time.ToString("mm");
             DateTime nowTime = System.DateTime.Now;
@@ -175,9 +174,8 @@ namespace EVMETOR.AutoMess.Products
 
                 #region 关闭发送客户经理营业额，客户经理账号和决策者相同不执行第二次，减少判断
                 //判断管辖自己门店营业额
-                if (!string.IsNullOrEmpty(daynum[2].ToString()))
+                if (!string.IsNullOrEmpty(daynum[2]))
                 {
-                    dt = new DataTable();
                     //查询昨日营业情况
                     List<string> lst = new List<string>();
                     lst.Add("ALL");
@@ -207,21 +205,21 @@ namespace EVMETOR.AutoMess.Products
                     if (SIGfunc.GetSysParm("send_type", "0") != "1")
                     {
                         //如果是短信，并且是管辖
-                        if (daynum[0].ToString().Equals("1"))
+                        if (daynum[0].Equals("1"))
                         {
                             try
                             {
                                 //短信发送 
                                 EVMETOR.AutoMess.BLL.SendMessage se = new SendMessage();
                                 string backjsonstr = string.Empty;
-                                if (se.SendMessageByJxt(Jugleinfo, daynum[2].ToString(), out backjsonstr))
+                                if (se.SendMessageByJxt(Jugleinfo, daynum[2], out backjsonstr))
                                 {
-                                    dosMaster.InsertLog(Jugleinfo, daynum[2].ToString(), "每日营业情况自动发送", "决策者");
+                                    dosMaster.InsertLog(Jugleinfo, daynum[2], "每日营业情况自动发送", "决策者");
                                 }
                             }
                             catch (Exception exmms)
                             {
-                                dosMaster.InsertLog(Jugleinfo + "错误" + exmms.ToString(), daynum[2].ToString(), "每日营业情况自动发送", "决策者");
+                                dosMaster.InsertLog(Jugleinfo + "错误" + exmms.ToString(), daynum[2], "每日营业情况自动发送", "决策者");
                             }
                         }
                     }
@@ -245,8 +243,7 @@ namespace EVMETOR.AutoMess.Products
         public void SendDetailMessageToDecisionMaker()
         {
             EVMETOR.AutoMess.BLL.DataOfSqlServer dosMaster = new EVMETOR.AutoMess.BLL.DataOfSqlServer();
-            DataTable dtInfo = new System.Data.DataTable();
-            dtInfo = dosMaster.GetMessageInfoAuto();
+            DataTable dtInfo = dosMaster.GetMessageInfoAuto();
             string daysum = dtInfo.Rows[0]["daysum"].ToString();
             string[] daynum = daysum.Split(new char[] { '/' });
 
@@ -264,7 +261,7 @@ namespace EVMETOR.AutoMess.Products
             {
                 return;
             }
-            DateTime sendTime = Convert.ToDateTime(daynum[1].ToString().Trim());
+            DateTime sendTime = Convert.ToDateTime(daynum[1].Trim());
             string hour = sendTime.ToString("HH");
             string minute = sendTime.ToString("mm");
             DateTime nowTime = System.DateTime.Now;
@@ -379,7 +376,7 @@ namespace EVMETOR.AutoMess.Products
             }
 
             //判断管辖自己门店营业额
-            if (!string.IsNullOrEmpty(daynum[2].ToString()))
+            if (!string.IsNullOrEmpty(daynum[2]))
             {
                 List<string> allBranches = new List<string>();
                 allBranches.Add("ALL");
@@ -408,21 +405,21 @@ namespace EVMETOR.AutoMess.Products
                 }
 
                 //如果是短信，并且是管辖
-                if (SIGfunc.GetSysParm("send_type", "0") != "1" && daynum[0].ToString().Equals("1"))
+                if (SIGfunc.GetSysParm("send_type", "0") != "1" && daynum[0].Equals("1"))
                 {
                     try
                     {
                         //短信发送
                         EVMETOR.AutoMess.BLL.SendMessage sender = new SendMessage();
                         string backJson = string.Empty;
-                        if (sender.SendMessageByJxt(allInfo, daynum[2].ToString(), out backJson))
+                        if (sender.SendMessageByJxt(allInfo, daynum[2], out backJson))
                         {
-                            dosMaster.InsertLog(allInfo, daynum[2].ToString(), "每日营业情况自动发送", "决策者");
+                            dosMaster.InsertLog(allInfo, daynum[2], "每日营业情况自动发送", "决策者");
                         }
                     }
                     catch (Exception exSend)
                     {
-                        dosMaster.InsertLog(allInfo + "错误" + exSend.ToString(), daynum[2].ToString(), "每日营业情况自动发送", "决策者");
+                        dosMaster.InsertLog(allInfo + "错误" + exSend.ToString(), daynum[2], "每日营业情况自动发送", "决策者");
                     }
                 }
             }

@@ -88,8 +88,7 @@ namespace EVMETOR.AutoMess.Service
 
                 string post_data = JsonConvert.SerializeObject(info);
                 //数据请求
-                string json = EVMETOR.AutoMess.Comm.HttpHelper.PostJson(url, post_data);
-                return json;
+                return EVMETOR.AutoMess.Comm.HttpHelper.PostJson(url, post_data);
             }
             catch (Exception)
             {
@@ -131,10 +130,10 @@ namespace EVMETOR.AutoMess.Service
         /// <returns>全URL</returns>
         private static string GetUrl(string operation)
         {
-            string url = string.Empty;
             // The host comes from the appSetting CloudMemberHost; without it IsTest (always true)
             // picks the test host.
             string host = System.Configuration.ConfigurationManager.AppSettings["CloudMemberHost"];
+            string url;
             if (IsTest())
             {
                 url = (host ?? "https://test-member.membercloud.example") + operation;
