@@ -82,7 +82,7 @@ namespace EVMETOR.AutoMess.FRM
 		/// </summary>
 		public Control GetContainer(string containername)
 		{
-			var result = (Control)null;
+			Control result = null;
 			string text = containername;
 			if (text != null)
 			{

@@ -388,7 +388,7 @@ namespace EVMETOR.AutoMess.FRM
         /// <summary>
         /// 模拟发送按钮点击时间
         /// </summary>
-        private void btnSemulateSend_Click(object sender, EventArgs e)
+        private void btnSimulateSend_Click(object sender, EventArgs e)
         {
             bool result = true;
             try
@@ -700,7 +700,7 @@ namespace EVMETOR.AutoMess.FRM
         /// <summary>
         /// dgv单元格数据更改时
         /// </summary>
-        private void dgvMsgElement_CurrentCellDirtyStateChanged(object sender, DataGridViewCellEventArgs e)
+        private void dgvMsgElement_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // This swaps the code in the message text for the edited value. After the swap the
             // code no longer appears in the text, so further edits to that cell change nothing.
@@ -825,7 +825,7 @@ namespace EVMETOR.AutoMess.FRM
             this.btnsimulatesend.Tag = "";
             this.btnsimulatesend.Text = "发 送";
             this.btnsimulatesend.UseVisualStyleBackColor = false;
-            this.btnsimulatesend.Click += new EventHandler(this.btnSemulateSend_Click);
+            this.btnsimulatesend.Click += new EventHandler(this.btnSimulateSend_Click);
             // 
             // label2
             // 

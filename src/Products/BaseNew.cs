@@ -205,12 +205,12 @@ namespace EVMETOR.AutoMess.Products
                         {
                             // If parsing or decryption yields no number, TryParse leaves z at 0.
                             // The balance then reads as 0 and falls under any positive threshold.
-                            System.Decimal.TryParse(dt.Rows[i]["residual_amt"].ToString(), out z);
+                            decimal.TryParse(dt.Rows[i]["residual_amt"].ToString(), out z);
                             savemoney = Convert.ToInt32(z / 100);
                         }
                         else
                         {
-                            System.Decimal.TryParse(EncryptAndDecrypt.Decrypt(dt.Rows[i]["residual_amt"].ToString()), out z);
+                            decimal.TryParse(EncryptAndDecrypt.Decrypt(dt.Rows[i]["residual_amt"].ToString()), out z);
                             savemoney = Convert.ToInt32(z / 10000);
                         }
 
