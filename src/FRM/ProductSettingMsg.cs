@@ -96,7 +96,7 @@ namespace EVMETOR.AutoMess.FRM
             {
                 //反射获得定义的描述信息
                 ListItem li = new ListItem(EnumHelper.GetEnumDescription((EProducts)r), r.ToString());
-                if (li.Value != "8" && li.Value != "6" && li.Value != "7")
+                if (r != (int)EProducts.eShopFS && r != (int)EProducts.eShop4 && r != (int)EProducts.eBeauty5)
                 {
                     list.Add(li);
                 }
@@ -418,21 +418,19 @@ namespace EVMETOR.AutoMess.FRM
                 XmlDocument xDoc = new XmlDocument();
                 xDoc.XmlResolver = null;
                 xDoc.Load(configfile);
-                XmlNodeList list1 = xDoc.SelectNodes("//Config");
+                XmlNodeList configs = xDoc.SelectNodes("//Config");
 
-                foreach (XmlElement list2 in list1)
+                foreach (XmlElement config in configs)
                 {
-                    XmlNodeList llist2 = list2.ChildNodes;
-                    foreach (XmlElement list3 in llist2)
+                    XmlNodeList entries = config.ChildNodes;
+                    foreach (XmlElement entry in entries)
                     {
                         // 修改时不与自身比较
-                        if (this.settingdata != null && list3.GetAttribute("id") == this.settingdata.Id)
+                        if (this.settingdata != null && entry.GetAttribute("id") == this.settingdata.Id)
                         {
                             continue;
                         }
-                        XmlNodeList xn = list3.SelectNodes("add");
-                        ProductDataInfo plist = new ProductDataInfo();
-                        plist.key = list3.Name;
+                        XmlNodeList xn = entry.SelectNodes("add");
                         foreach (XmlElement xe in xn)
                         {
                             string key = xe.Attributes["key"].Value;

@@ -86,7 +86,7 @@ namespace EVMETOR.AutoMess.FRM
             this.txtMsg9 = new TextBox();
             this.btnEdit9 = new ButtonEx();
             this.btnsimulatesend9 = new ButtonEx();
-            this.cbx9nolymsg = new CheckBox();
+            this.cbx9onlymsg = new CheckBox();
             this.cbx10 = new CheckBox();
             this.label30 = new Label();
             this.txtMsg10 = new TextBox();
@@ -141,7 +141,7 @@ namespace EVMETOR.AutoMess.FRM
             this.txtcare4 = new TextBox();
             this.label36 = new Label();
             this.txtCareMsg4 = new TextBox();
-            this.benCareEdit4 = new ButtonEx();
+            this.btnCareEdit4 = new ButtonEx();
             this.btnCareSmlSend4 = new ButtonEx();
             this.cbcare5 = new CheckBox();
             this.label42 = new Label();
@@ -185,7 +185,7 @@ namespace EVMETOR.AutoMess.FRM
             this.cbcare11 = new CheckBox();
             this.label113 = new Label();
             this.txtCareMsg11 = new TextBox();
-            this.btnVipAppComfir = new ButtonEx();
+            this.btnVipAppConfirm = new ButtonEx();
             this.btnCareSmlSend11 = new ButtonEx();
             this.label112 = new Label();
             this.cbcare12 = new CheckBox();
@@ -316,7 +316,7 @@ namespace EVMETOR.AutoMess.FRM
             this.label86 = new Label();
             this.dtpTime = new DateTimePicker();
             this.label16 = new Label();
-            this.txtMoblie = new TextBox();
+            this.txtMobile = new TextBox();
             this.ckbDesFlag = new CheckBox();
             this.IsSendDetailMessageToDecisionMaker = new CheckBox();
             this.panel2.SuspendLayout();
@@ -428,7 +428,7 @@ namespace EVMETOR.AutoMess.FRM
             this.panvipcmp.Controls.Add(this.txtMsg10);
             this.panvipcmp.Controls.Add(this.label30);
             this.panvipcmp.Controls.Add(this.cbx10);
-            this.panvipcmp.Controls.Add(this.cbx9nolymsg);
+            this.panvipcmp.Controls.Add(this.cbx9onlymsg);
             this.panvipcmp.Controls.Add(this.btnsimulatesend9);
             this.panvipcmp.Controls.Add(this.btnEdit9);
             this.panvipcmp.Controls.Add(this.txtMsg9);
@@ -516,7 +516,7 @@ namespace EVMETOR.AutoMess.FRM
             this.panvipcare.Controls.Add(this.cbcare12);
             this.panvipcare.Controls.Add(this.label112);
             this.panvipcare.Controls.Add(this.btnCareSmlSend11);
-            this.panvipcare.Controls.Add(this.btnVipAppComfir);
+            this.panvipcare.Controls.Add(this.btnVipAppConfirm);
             this.panvipcare.Controls.Add(this.txtCareMsg11);
             this.panvipcare.Controls.Add(this.label113);
             this.panvipcare.Controls.Add(this.cbcare11);
@@ -560,7 +560,7 @@ namespace EVMETOR.AutoMess.FRM
             this.panvipcare.Controls.Add(this.label42);
             this.panvipcare.Controls.Add(this.cbcare5);
             this.panvipcare.Controls.Add(this.btnCareSmlSend4);
-            this.panvipcare.Controls.Add(this.benCareEdit4);
+            this.panvipcare.Controls.Add(this.btnCareEdit4);
             this.panvipcare.Controls.Add(this.txtCareMsg4);
             this.panvipcare.Controls.Add(this.label36);
             this.panvipcare.Controls.Add(this.txtcare4);
@@ -1111,12 +1111,12 @@ namespace EVMETOR.AutoMess.FRM
             this.btnsimulatesend9.Text = "模拟发送";
             this.btnsimulatesend9.Click += new EventHandler(this.btnSimulateSend_Click);
             // 
-            // cbx9nolymsg
+            // cbx9onlymsg
             // 
-            this.cbx9nolymsg.Location = new Point(190, 273);
-            this.cbx9nolymsg.Name = "cbx9nolymsg";
-            this.cbx9nolymsg.AutoSize = true;
-            this.cbx9nolymsg.Text = "仅短信";
+            this.cbx9onlymsg.Location = new Point(190, 273);
+            this.cbx9onlymsg.Name = "cbx9onlymsg";
+            this.cbx9onlymsg.AutoSize = true;
+            this.cbx9onlymsg.Text = "仅短信";
             // 
             // cbx10
             // 
@@ -1497,14 +1497,14 @@ namespace EVMETOR.AutoMess.FRM
             this.txtCareMsg4.Name = "txtCareMsg4";
             this.txtCareMsg4.Size = new Size(490, 21);
             // 
-            // benCareEdit4
+            // btnCareEdit4
             // 
-            this.benCareEdit4.Location = new Point(790, 108);
-            this.benCareEdit4.Name = "benCareEdit4";
-            this.benCareEdit4.Size = new Size(50, 25);
-            this.benCareEdit4.Tag = "panvipcare|txtCareMsg4";
-            this.benCareEdit4.Text = "编辑";
-            this.benCareEdit4.Click += new EventHandler(this.btnGetSendMessing_Click);
+            this.btnCareEdit4.Location = new Point(790, 108);
+            this.btnCareEdit4.Name = "btnCareEdit4";
+            this.btnCareEdit4.Size = new Size(50, 25);
+            this.btnCareEdit4.Tag = "panvipcare|txtCareMsg4";
+            this.btnCareEdit4.Text = "编辑";
+            this.btnCareEdit4.Click += new EventHandler(this.btnGetSendMessing_Click);
             // 
             // btnCareSmlSend4
             // 
@@ -1808,14 +1808,14 @@ namespace EVMETOR.AutoMess.FRM
             this.txtCareMsg11.Name = "txtCareMsg11";
             this.txtCareMsg11.Size = new Size(490, 21);
             // 
-            // btnVipAppComfir
+            // btnVipAppConfirm
             // 
-            this.btnVipAppComfir.Location = new Point(790, 332);
-            this.btnVipAppComfir.Name = "btnVipAppComfir";
-            this.btnVipAppComfir.Size = new Size(50, 25);
-            this.btnVipAppComfir.Tag = "panvipcare|txtCareMsg11";
-            this.btnVipAppComfir.Text = "编辑";
-            this.btnVipAppComfir.Click += new EventHandler(this.btnGetSendMessing_Click);
+            this.btnVipAppConfirm.Location = new Point(790, 332);
+            this.btnVipAppConfirm.Name = "btnVipAppConfirm";
+            this.btnVipAppConfirm.Size = new Size(50, 25);
+            this.btnVipAppConfirm.Tag = "panvipcare|txtCareMsg11";
+            this.btnVipAppConfirm.Text = "编辑";
+            this.btnVipAppConfirm.Click += new EventHandler(this.btnGetSendMessing_Click);
             // 
             // btnCareSmlSend11
             // 
@@ -2743,7 +2743,7 @@ namespace EVMETOR.AutoMess.FRM
             // 
             this.gbxDecisionMaker.Controls.Add(this.IsSendDetailMessageToDecisionMaker);
             this.gbxDecisionMaker.Controls.Add(this.ckbDesFlag);
-            this.gbxDecisionMaker.Controls.Add(this.txtMoblie);
+            this.gbxDecisionMaker.Controls.Add(this.txtMobile);
             this.gbxDecisionMaker.Controls.Add(this.label16);
             this.gbxDecisionMaker.Controls.Add(this.dtpTime);
             this.gbxDecisionMaker.Controls.Add(this.label86);
@@ -2784,11 +2784,11 @@ namespace EVMETOR.AutoMess.FRM
             this.label16.Name = "label16";
             this.label16.Text = "接收短信人员手机号码：";
             // 
-            // txtMoblie
+            // txtMobile
             // 
-            this.txtMoblie.Location = new Point(170, 96);
-            this.txtMoblie.Name = "txtMoblie";
-            this.txtMoblie.Size = new Size(260, 21);
+            this.txtMobile.Location = new Point(170, 96);
+            this.txtMobile.Name = "txtMobile";
+            this.txtMobile.Size = new Size(260, 21);
             // 
             // ckbDesFlag
             // 

@@ -585,20 +585,20 @@ namespace EVMETOR.AutoMess.FRM
 						// This gives five fields: "1/HH:mm:ss/mobile/1/detailFlag". With the
 						// decision-maker flag off it is four fields ending "/0". The eshopfs and
 						// ishopfs products get only three fields either way.
-						daysum = "1/" + dtpTime.Value.ToString("HH:mm:ss").Trim() + "/" + txtMoblie.Text + "/" + (ckbDesFlag.Checked ? "1" : "0") + "/" + (IsSendDetailMessageToDecisionMaker.Checked ? "1" : "0");
+						daysum = "1/" + dtpTime.Value.ToString("HH:mm:ss").Trim() + "/" + txtMobile.Text + "/" + (ckbDesFlag.Checked ? "1" : "0") + "/" + (IsSendDetailMessageToDecisionMaker.Checked ? "1" : "0");
 					}
 					else
 					{
-						daysum = "1/" + dtpTime.Value.ToString("HH:mm:ss").Trim() + "/" + txtMoblie.Text + "/0";
+						daysum = "1/" + dtpTime.Value.ToString("HH:mm:ss").Trim() + "/" + txtMobile.Text + "/0";
 					}
 				}
 				else if (ckbDesFlag.Checked)
 				{
-					daysum = "1/" + dtpTime.Value.ToString("HH:mm:ss").Trim() + "/" + txtMoblie.Text;
+					daysum = "1/" + dtpTime.Value.ToString("HH:mm:ss").Trim() + "/" + txtMobile.Text;
 				}
 				else
 				{
-					daysum = "1/" + dtpTime.Value.ToString("HH:mm:ss").Trim() + "/" + txtMoblie.Text;
+					daysum = "1/" + dtpTime.Value.ToString("HH:mm:ss").Trim() + "/" + txtMobile.Text;
 				}
 			}
 			SIGfunc.SetMessSysParm("daysum", daysum.Trim());
@@ -688,7 +688,7 @@ namespace EVMETOR.AutoMess.FRM
 			var daysum = SIGfunc.GetMessSysParm("daysum", "0").Split('/');
 			cbxisms.Checked = daysum[0] == "1";
 			SetTime(dtpTime, daysum.Length > 1 ? daysum[1] : "");
-			txtMoblie.Text = daysum.Length > 2 ? daysum[2] : "";
+			txtMobile.Text = daysum.Length > 2 ? daysum[2] : "";
 			ckbDesFlag.Checked = daysum.Length > 3 && daysum[3] == "1";
 			IsSendDetailMessageToDecisionMaker.Checked = daysum.Length > 4 && daysum[4] == "1";
 			cbbSupplier.Text = SIGfunc.GetSysParm("mess_supplier", "");

@@ -122,7 +122,7 @@ namespace EVMETOR.AutoMess.FRM {
         private ButtonEx btnCareEdit7;
         private ButtonEx btnCareEdit6;
         private ButtonEx btnCareEdit5;
-        private ButtonEx benCareEdit4;
+        private ButtonEx btnCareEdit4;
         private ButtonEx btnCareEdit3;
         private ButtonEx btnCareEdit2;
         private ButtonEx btnCareEdit1;
@@ -215,7 +215,7 @@ namespace EVMETOR.AutoMess.FRM {
         private Label label86;
         private Label label87;
         private DateTimePicker dtpTime;
-        private TextBox txtMoblie;
+        private TextBox txtMobile;
         private Label label88;
         private CheckBox cbxisms;
         private GroupBox groupBox3;
@@ -238,7 +238,7 @@ namespace EVMETOR.AutoMess.FRM {
         private CheckBox cbx15;
         private ButtonEx btnEdit15;
         private Label label89;
-        private CheckBox cbx9nolymsg;
+        private CheckBox cbx9onlymsg;
         private Label label13;
         private TextBox txtMsg14;
         private Label label90;
@@ -320,7 +320,7 @@ namespace EVMETOR.AutoMess.FRM {
         private TextBox txtCareMsg11;
         private Label label113;
         private CheckBox cbcare11;
-        private ButtonEx btnVipAppComfir;
+        private ButtonEx btnVipAppConfirm;
         private Label label54;
         private TextBox txtcare10;
         private Label label114;
@@ -432,7 +432,7 @@ namespace EVMETOR.AutoMess.FRM {
             {
                 cbx15.Enabled = false;
                 cbx15onlymsg.Enabled = false;
-                cbx9nolymsg.Enabled = false;
+                cbx9onlymsg.Enabled = false;
                 txtMsg15.Enabled = false;
                 btnEdit15.Enabled = false;
                 cbcare11.Enabled = false;
@@ -571,7 +571,7 @@ namespace EVMETOR.AutoMess.FRM {
                 label112.Enabled = false;
                 label110.Enabled =  false;
                 btnVipAppCan.Enabled = false;
-                btnVipAppComfir.Enabled = false;
+                btnVipAppConfirm.Enabled = false;
 
                 btnCareSmlSend11.Enabled = false;
                 btnCareSmlSend11.BackColor = Color.FromArgb(225, 224, 224, 224);

@@ -33,7 +33,7 @@ namespace EVMETOR.AutoMess.Tests
                 ["cbcare2"] = true, ["txtcare2"] = "500", ["txtCareMsg2"] = "剩余积分#point_now", ["cbbranch7"] = true, ["txtBranchMsg7"] = "返利方案",
                 ["rdoMessWX"] = true, ["cbOnlySendWx"] = true, ["dtpbeginTitem"] = "08:30", ["txtInterval"] = "5",
                 ["cbbSupplier"] = BLL.SendMessage.JxtSupplier, ["txtAddr"] = "http://127.0.0.1:1/sms", ["txtID"] = "9", ["txtUser"] = "u", ["txtPass"] = "p", ["txtMessName"] = "好店",
-                ["cbxisms"] = true, ["dtpTime"] = "21:15:00", ["txtMoblie"] = "13800000002", ["ckbDesFlag"] = true, ["IsSendDetailMessageToDecisionMaker"] = true,
+                ["cbxisms"] = true, ["dtpTime"] = "21:15:00", ["txtMobile"] = "13800000002", ["ckbDesFlag"] = true, ["IsSendDetailMessageToDecisionMaker"] = true,
             };
             using (var f = new SendSetting())
             {
