@@ -229,16 +229,16 @@ namespace EVMETOR.AutoMess.Products
                     dt = bllDataOfSqlServer.GetVipSaveScore(Convert.ToInt32(strArrAll[1]));
                     for (int i = 0; i <= dt.Rows.Count - 1; i++)
                     {
-                        decimal senum = 0;
+                        decimal balance = 0;
                         // The stored balance is decrypted before parsing. If decryption or parsing
-                        // fails, senum stays 0, so the card counts as below any positive
+                        // fails, balance stays 0, so the card counts as below any positive
                         // threshold.
-                        decimal.TryParse(EncryptAndDecrypt.Decrypt(dt.Rows[i]["residual_amt"].ToString()), out senum);
+                        decimal.TryParse(EncryptAndDecrypt.Decrypt(dt.Rows[i]["residual_amt"].ToString()), out balance);
 
                         // The stored value is scaled down by 10000. Convert.ToInt32 on a decimal
                         // rounds to nearest, with ties to even. Example: 125000 becomes 12.5,
                         // which rounds to 12. With a threshold of 20, a message is sent.
-                        int s_sum = Convert.ToInt32(senum / 10000);
+                        int s_sum = Convert.ToInt32(balance / 10000);
                         if (s_sum < Convert.ToInt32(strArrAll[1]))
                         {
                             string phone = dt.Rows[i]["mobile"].ToString();

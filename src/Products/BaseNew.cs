@@ -195,7 +195,7 @@ namespace EVMETOR.AutoMess.Products
                     dt = bllDataOfSqlServer.GetVipSaveScore(Convert.ToInt32(vipsavescore[1]));
                     for (int i = 0; i <= dt.Rows.Count - 1; i++)
                     {
-                        decimal z = 0;
+                        decimal balance = 0;
                         int savemoney = 0;
                         // Stored amounts are kept in different units depending on the product. For
                         // eShopFS the column is plain and is divided by 100, so 12345 becomes
@@ -203,15 +203,15 @@ namespace EVMETOR.AutoMess.Products
                         // Convert.ToInt32 rounds half to even.
                         if (ProductModel.ProductId == (int)EProducts.eShopFS)
                         {
-                            // If parsing or decryption yields no number, TryParse leaves z at 0.
+                            // If parsing or decryption yields no number, TryParse leaves balance at 0.
                             // The balance then reads as 0 and falls under any positive threshold.
-                            decimal.TryParse(dt.Rows[i]["residual_amt"].ToString(), out z);
-                            savemoney = Convert.ToInt32(z / 100);
+                            decimal.TryParse(dt.Rows[i]["residual_amt"].ToString(), out balance);
+                            savemoney = Convert.ToInt32(balance / 100);
                         }
                         else
                         {
-                            decimal.TryParse(EncryptAndDecrypt.Decrypt(dt.Rows[i]["residual_amt"].ToString()), out z);
-                            savemoney = Convert.ToInt32(z / 10000);
+                            decimal.TryParse(EncryptAndDecrypt.Decrypt(dt.Rows[i]["residual_amt"].ToString()), out balance);
+                            savemoney = Convert.ToInt32(balance / 10000);
                         }
 
                         if (savemoney < Convert.ToInt32(vipsavescore[1]))
@@ -372,9 +372,9 @@ namespace EVMETOR.AutoMess.Products
                     DateTime dtStart = Convert.ToDateTime(start);
                     //取得结束时间
                     DateTime dtEnd = Convert.ToDateTime(end);
-                    DateTime dt3 = DateTime.Now;
+                    DateTime now = DateTime.Now;
                     //如果好发开始时间小于当前时间且结束时间大于当前时间则执行发送操作
-                    if (DateTime.Compare(dtStart, dt3) < 0 && DateTime.Compare(dtEnd, dt3) > 0)
+                    if (DateTime.Compare(dtStart, now) < 0 && DateTime.Compare(dtEnd, now) > 0)
                     {
                         dt = bllDataOfSqlServer.GetVipBirthdayList(Convert.ToInt32(vipmess[1]));
                         for (int i = 0; i <= dt.Rows.Count - 1; i++)
@@ -454,9 +454,9 @@ namespace EVMETOR.AutoMess.Products
                     DateTime dtStart = Convert.ToDateTime(start);
                     //取得结束时间
                     DateTime dtEnd = Convert.ToDateTime(end);
-                    DateTime dt3 = DateTime.Now;
+                    DateTime now = DateTime.Now;
                     //如果好发开始时间小于当前时间且结束时间大于当前时间则执行发送操作
-                    if (DateTime.Compare(dtStart, dt3) < 0 && DateTime.Compare(dtEnd, dt3) > 0)
+                    if (DateTime.Compare(dtStart, now) < 0 && DateTime.Compare(dtEnd, now) > 0)
                     {
                         dt = bllDataOfSqlServer.GetBabyBirthdayList(Convert.ToInt32(vipmess[1]));
                         for (int i = 0; i <= dt.Rows.Count - 1; i++)
@@ -697,13 +697,13 @@ namespace EVMETOR.AutoMess.Products
                         if (mobile.Trim() != "")
                         {                      
                             //获取本次消费使用的积分数量
-                            decimal dg = 0;
+                            decimal givenPoints = 0;
                             // A non-numeric giv_acc_num becomes 0 points in the text rather than
                             // skipping the row.
-                            Decimal.TryParse(dt.Rows[i]["giv_acc_num"].ToString(), out dg);
+                            Decimal.TryParse(dt.Rows[i]["giv_acc_num"].ToString(), out givenPoints);
 
                             //绑定短信文本模板
-                            var messcontent = bllDataOfSqlServer.SetParameters(vipm[1], mobile, "", cardid, dg);
+                            var messcontent = bllDataOfSqlServer.SetParameters(vipm[1], mobile, "", cardid, givenPoints);
                             try
                             {
                                 string msg = string.Empty;
@@ -1022,9 +1022,9 @@ namespace EVMETOR.AutoMess.Products
                     //取得结束时间
                     DateTime dtEnd = saveEndSendTime;
 
-                    DateTime dt3 = DateTime.Now;
+                    DateTime now = DateTime.Now;
                     //如果好发开始时间小于当前时间且结束时间大于当前时间则执行发送操作
-                    if (DateTime.Compare(dtStart, dt3) < 0 && DateTime.Compare(dtEnd, dt3) > 0)
+                    if (DateTime.Compare(dtStart, now) < 0 && DateTime.Compare(dtEnd, now) > 0)
                     {
                         dt = bllDataOfSqlServer.GetGiftOverdateList(Convert.ToInt32(settingParts[1]));
                         for (int i = 0; i <= dt.Rows.Count - 1; i++)

@@ -56,7 +56,7 @@ namespace EVMETOR.AutoMess.Products
 
             // Sends only during the configured hour and minute. The caller must run this at least
             // once a minute, and every call inside that minute runs the whole send again.
-            if ((Convert.ToInt32(h)) == (Convert.ToInt32(nowTime.Hour)) && (Convert.ToInt32(mi) == Convert.ToInt32(nowTime.Minute)))
+            if (Convert.ToInt32(h) == nowTime.Hour && Convert.ToInt32(mi) == nowTime.Minute)
             {
 
                 ErrorLog.WriteOtherLog("JugleInfo", "执行时间：" + nowTime.ToString() + "\r\n");
